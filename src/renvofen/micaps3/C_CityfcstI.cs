@@ -2456,7 +2456,7 @@ namespace renvofen.micaps3
             {
                 if ((int)GlobalRes.MutualLayerId[j] == newId)
                 {
-                    j = 0;
+                    j = -1;
                     i += 1;
                     newId = iCount + i;
                 }
@@ -2652,7 +2652,7 @@ namespace renvofen.micaps3
                                     {
                                         zhandianColorF = property.zhandianyanse;
                                     }
-                                    if (zhandianColorF == Color.White)
+                                    if (zhandianColorF.ToArgb() == Color.White.ToArgb())
                                         zhandianColorF = property.zhandianyanse;
                                 }
                             }
@@ -2995,7 +2995,7 @@ namespace renvofen.micaps3
 
             #region 解析文件头
             //打开文件之后，先寻找合法数据行的开始
-            string line = GlobalRes.getNextLine(fileReader);
+            string line = this.getNextLine(fileReader);
 
             //解析获得的首行(格式：diamond 天气类型 ID 内容)
             string[] strArr = line.Split(' ');
@@ -3053,14 +3053,14 @@ namespace renvofen.micaps3
             #endregion
 
             #region 设置当前文件目录(设置为下次保存提示的路径）
-            // The save path is everything up to the last backslash. A name with no backslash gives
+            // The save path is everything up to the last directory separator. A name with no separator gives
             // an empty path.
-            string[] paths = filename.Split('\\');
+            string[] paths = filename.Split(Path.DirectorySeparatorChar);
             string path = "";
             for (int i = 0; i < paths.Length - 1; i++)
             {
                 path += paths[i];
-                path += "\\";
+                path += Path.DirectorySeparatorChar;
             }
             property.savePath = path;
             #endregion
@@ -3212,7 +3212,7 @@ namespace renvofen.micaps3
 
             for (int i = 0; i < totalStations; i++)           //ID经度纬度T高度风向风速TTemp
             {
-                line = GlobalRes.getNextLine(fileReader);
+                line = this.getNextLine(fileReader);
                 String[] line1 = GlobalRes.ToStringArray(line);
 
                 pNode[i] = new S_CF();
@@ -3871,7 +3871,7 @@ namespace renvofen.micaps3
             DateTime dt = new DateTime(1, 1, 1, 0, 0, 0);
             string name = filename;
             // Uses only the file name, without its directory.
-            name = name.Substring(name.LastIndexOf('\\') + 1, name.Length - name.LastIndexOf('\\') - 1);
+            name = name.Substring(name.LastIndexOf(Path.DirectorySeparatorChar) + 1, name.Length - name.LastIndexOf(Path.DirectorySeparatorChar) - 1);
             basetime = DateTime.MinValue;
             fcstminutes = -1;
             // Expected form: YYMMDDHH.FFF, 12 characters. Character 8 is skipped. For example, FFF
@@ -3911,7 +3911,7 @@ namespace renvofen.micaps3
                 return "error";
             }
             string path = fullPathFile;
-            path = path.Substring(0, path.LastIndexOf('\\'));
+            path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
             string[] filenames = Directory.GetFiles(path, "*.*");
             // Ordinal sort. For YYMMDDHH names this is also time order.
             System.Array.Sort<string>(filenames);//文件名按时间大小排序
@@ -3949,6 +3949,7 @@ namespace renvofen.micaps3
                 {
                     itvalOld = itval;
                     id = i;
+                    nextFile = filenames[i];
                 }
             }
             realInterval = itvalOld;
@@ -4175,12 +4176,12 @@ namespace renvofen.micaps3
 
             string fullname = filename;
             //提取完整路径信息 X2
-            string[] fullnames = fullname.Split('\\');
+            string[] fullnames = fullname.Split(Path.DirectorySeparatorChar);
             string fullpath = "";
             for (int i = 0; i < fullnames.Length - 1; i++)
             {
                 fullpath += fullnames[i];
-                fullpath += "\\";
+                fullpath += Path.DirectorySeparatorChar;
             }
             if (!Directory.Exists(fullpath))
             {
@@ -4280,12 +4281,12 @@ namespace renvofen.micaps3
             }
             string fullname = filename;
             //提取完整路径信息 X2
-            string[] fullnames = fullname.Split('\\');
+            string[] fullnames = fullname.Split(Path.DirectorySeparatorChar);
             string fullpath = "";
             for (int i = 0; i < fullnames.Length - 1; i++)
             {
                 fullpath += fullnames[i];
-                fullpath += "\\";
+                fullpath += Path.DirectorySeparatorChar;
             }
             if (!Directory.Exists(fullpath))
             {
