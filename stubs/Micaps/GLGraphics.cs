@@ -11,7 +11,7 @@ public class GLGraphics
     private const float CircleRadiusPerScale = 150f;  // ShowCircularity: scale 1 = 150 px
     private const float WindShaftPerScale = 20f;      // ShowWind: shaft of 20 px at scale 1
     private const float WeatherRadiusPerSize = 40f;   // DrawWeather(Pre): radius = size * 40 px
-    private const float CloudRadiusPerSize = 200f;    // DrawCloudAmount: radius = size * 200 px
+    private const float CloudRadiusPerSize = 50f;     // DrawCloudAmount: radius = size * 50 px
 
     private static FontFamily fontFamily;
 
@@ -203,7 +203,7 @@ public class GLGraphics
         DrawMark(x, y, code, size, color, width, true);
     }
 
-    // Cloud amount: a circle (radius size * 200 px, kept within 4..12 px) centred at (x, y),
+    // Cloud amount: a circle (radius size * 50 px, kept within 4..12 px) centred at (x, y),
     // filled clockwise from the top in proportion amount / 8.
     public virtual void DrawCloudAmount(float x, float y, int amount, float size, Color color, int width)
     {

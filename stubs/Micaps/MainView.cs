@@ -32,6 +32,8 @@ namespace Micaps.AddIn.MainView
             widget.MouseDown += delegate (object sender, MouseEventArgs e) { SendMouse(e, 0); };
             widget.MouseUp += OnWidgetMouseUp;
             widget.Resize += delegate { widget.RefreshPainter(); };
+            widget.MouseEnter += delegate { widget.Focus(); };
+            widget.MouseWheel += OnWidgetMouseWheel;
 
             PropertyGrid = new PropertyGrid();
             PropertyGrid.Dock = DockStyle.Right;
@@ -60,6 +62,12 @@ namespace Micaps.AddIn.MainView
 
             contextMenu = new ContextMenuStrip();
             contextMenu.Items.Add("刷新", null, delegate { widget.RefreshPainter(); });
+            // The host's save command: each layer saves itself ("null" asks for a file name).
+            contextMenu.Items.Add("保存", null, delegate
+            {
+                foreach (C_ChartBase chart in map.GraphicsData.Charts.ToArray())
+                    chart.saveFile("null");
+            });
 
             // docking goes from the last added control to the first
             Controls.Add(widget);
@@ -104,6 +112,18 @@ namespace Micaps.AddIn.MainView
             if (e.Button == MouseButtons.Right && Micaps.Message.Commands.ContextMenuEnabled
                 && widget.IsHandleCreated && widget.Visible)
                 contextMenu.Show(widget, e.Location);
+        }
+
+        // The wheel zooms the map about the point under the mouse.
+        private void OnWidgetMouseWheel(object sender, MouseEventArgs e)
+        {
+            float lon = 0, lat = 0;
+            map.RevScrTY(e.X, e.Y, ref lon, ref lat);
+            map.PixelsPerDegree *= e.Delta > 0 ? 1.25f : 0.8f;
+            map.centerLon = lon - (e.X - map.Width / 2f) / map.PixelsPerDegree;
+            map.centerLat = lat + (e.Y - map.Height / 2f) / map.PixelsPerDegree;
+            map.sizeChanged = true;
+            widget.RefreshPainter();
         }
 
         // Hands a mouse press or release on the map to every interactive layer.

@@ -50,7 +50,8 @@ namespace CityfcstI.Tests
                     if (f.GetType().Name.Contains("MessageBox") && f.Visible)
                     {
                         MessagesShown++;
-                        f.Close();
+                        Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK" || b.Text == "Yes");
+                        if (ok != null) ok.PerformClick(); else f.Close();
                     }
             };
         }

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Micaps.Core.ES;
 using renvofen.micaps3;
 using Xunit;
@@ -76,6 +77,15 @@ namespace CityfcstI.Tests
             Host.Open(first).saveFile(second);
             Assert.Equal(Host.Rows(first).SelectMany(r => r), Host.Rows(second).SelectMany(r => r));
             Assert.Equal(6, Host.Rows(second).Length);
+
+            string chosen = Host.Write("old");
+            Host.Answer<Form>(f =>
+            {
+                f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = chosen;
+                f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            });
+            layer.saveFile("null");
+            Assert.Equal(Host.Rows(first).SelectMany(r => r), Host.Rows(chosen).SelectMany(r => r));
         }
 
         [Fact]
@@ -159,9 +169,16 @@ namespace CityfcstI.Tests
             Assert.IsType<LinePropertySM>(Of("ShuangShiXian"));
             Assert.Null(Of("XiaoYu"));
 
-            PropertyDescriptor style = TypeDescriptor.GetProperties(fill)["strFillAreaStyle"];
-            Assert.Equal(ListDataFillAreaStyle.strFillAreaStyleName, style.Converter.GetStandardValues().Cast<string>());
-            Assert.Equal(ListDataLineType.strLineTypeName, TypeDescriptor.GetProperties(line)["strLineType"].Converter.GetStandardValues().Cast<string>());
+            var lists = new Dictionary<Tuple<object, string>, string[]>
+            {
+                { Tuple.Create((object)fill, "strFillAreaStyle"), ListDataFillAreaStyle.strFillAreaStyleName },
+                { Tuple.Create((object)fill, "strQXFillType"), ListDataQXFillType.strQXFillTypeName },
+                { Tuple.Create((object)line, "strLineType"), ListDataLineType.strLineTypeName },
+                { Tuple.Create((object)arrow, "strArrowType"), ListDataArrowType.strArrowTypeName },
+                { Tuple.Create((object)sign, "strPointSign"), ListDataPointSign.strPointSignName },
+            };
+            foreach (var list in lists)
+                Assert.Equal(list.Value, TypeDescriptor.GetProperties(list.Key.Item1)[list.Key.Item2].Converter.GetStandardValues().Cast<string>());
             var ordered = TypeDescriptor.GetConverter(fill).GetProperties(fill).Cast<PropertyDescriptor>().Select(d => d.Name).ToList();
             Assert.Equal(new[] { "strFillAreaStyle", "strQXFillType", "HatchPattern", "LineAreaColor", "forecolorTransparence" }, ordered.Take(5));
         }
