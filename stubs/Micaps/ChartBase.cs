@@ -1,7 +1,6 @@
 // Plain stand-in of the host program's layer base classes in Micaps.Core: C_ChartBase, which
 // every map layer derives from, and C_ChartBase_Property, the base of a layer's property object.
 using System;
-using System.IO;
 using System.Threading;
 
 namespace Micaps.Core
@@ -18,8 +17,6 @@ namespace Micaps.Core
         public int cb_fileType;
         public int chartSerialNo;
 
-        private int zOrder;
-
         protected C_ChartBase()
         {
             chartSerialNo = Interlocked.Increment(ref serialCounter);
@@ -31,62 +28,20 @@ namespace Micaps.Core
             set { map = value; }
         }
 
-        public virtual int Z_Order
-        {
-            get { return zOrder; }
-            set { zOrder = value; }
-        }
-
-        public virtual void beforeDispose()
-        {
-        }
-
+        public abstract int Z_Order { get; set; }
+        public abstract void beforeDispose();
         public abstract void AddLayer(System.Collections.ArrayList list);
         public abstract object GetPropertyInstance();
         public abstract string Description();
         public abstract void Draw(GLGraphics pDC);
         public abstract string ReadFile(string filename);
-
-        // A layer that has no database source cannot be read from one.
-        public virtual string ReadDB(object param)
-        {
-            return "Failed";
-        }
-
-        // Layers without a time series stay at their valid time.
-        public virtual DateTime NextDateTime()
-        {
-            return DeadDateTime;
-        }
-
-        public virtual DateTime PreviousDateTime()
-        {
-            return DeadDateTime;
-        }
-
-        public virtual string ReadXmlFile(string filename)
-        {
-            return ReadFile(filename);
-        }
-
-        // Layers without a file-name time scheme: the file's last write time, no forecast offset.
-        public virtual DateTime getDateTimeFromFilename(string filename, out DateTime basetime, out int fcstminutes)
-        {
-            fcstminutes = 0;
-            basetime = filename != null && File.Exists(filename) ? File.GetLastWriteTime(filename) : DateTime.MinValue;
-            return basetime;
-        }
-
-        // Layers without a time series have no neighbouring file: the file itself, no interval.
-        public virtual string getFilenameByTimeInterval(string fullPathFile, int prevOrNext, DateTime specialTime, out double realInterval)
-        {
-            realInterval = 0;
-            return fullPathFile;
-        }
-
-        public virtual void saveFile(string filename)
-        {
-        }
+        public abstract string ReadDB(object param);
+        public abstract DateTime NextDateTime();
+        public abstract DateTime PreviousDateTime();
+        public abstract string ReadXmlFile(string filename);
+        public abstract DateTime getDateTimeFromFilename(string filename, out DateTime basetime, out int fcstminutes);
+        public abstract string getFilenameByTimeInterval(string fullPathFile, int prevOrNext, DateTime specialTime, out double realInterval);
+        public abstract void saveFile(string filename);
     }
 
     public class C_ChartBase_Property

@@ -1,7 +1,7 @@
 // Plain stand-in of the host program's layer list Micaps.Framework.Util.GraphicsData: holds the
 // map's charts and draws them in the z-order their AddLayer entries give.
 using System.Collections;
-using System.Collections.Generic;
+using System.Linq;
 
 namespace Micaps.Framework.Util
 {
@@ -37,26 +37,8 @@ namespace Micaps.Framework.Util
                 if (c != null)
                     c.AddLayer(list);
             }
-            // stable sort by zOrder ascending (insertion order kept for equal zOrder)
-            List<MICAPS3.LayerZOrder> layers = new List<MICAPS3.LayerZOrder>();
-            foreach (object o in list)
-            {
-                MICAPS3.LayerZOrder layer = o as MICAPS3.LayerZOrder;
-                if (layer != null)
-                    layers.Add(layer);
-            }
-            for (int i = 1; i < layers.Count; i++)
-            {
-                MICAPS3.LayerZOrder current = layers[i];
-                int j = i - 1;
-                while (j >= 0 && layers[j].zOrder > current.zOrder)
-                {
-                    layers[j + 1] = layers[j];
-                    j--;
-                }
-                layers[j + 1] = current;
-            }
-            foreach (MICAPS3.LayerZOrder layer in layers)
+            // OrderBy is stable: layers of the same z-order keep the order they were added in.
+            foreach (MICAPS3.LayerZOrder layer in list.OfType<MICAPS3.LayerZOrder>().OrderBy(l => l.zOrder))
             {
                 Micaps.Core.C_ChartBase c = layer.obj as Micaps.Core.C_ChartBase;
                 if (c != null)
