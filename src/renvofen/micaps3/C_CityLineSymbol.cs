@@ -1,6 +1,6 @@
 #region using
-using System;
 using System.Drawing;
+using cityfcstI;
 #endregion
 namespace renvofen.micaps3
 {
@@ -81,14 +81,10 @@ namespace renvofen.micaps3
 
             bool hit = false;
             int n = scr.Length;
-            if (n == 1)
-                hit = Distance(scrx, scry, scr[0].X, scr[0].Y) <= HIT_DISTANCE;
             for (int i = 0; i < n && !hit; i++)
             {
-                // 包括末点到首点的闭合段
+                // 包括末点到首点的闭合段（只有一个点时即到该点的距离）
                 int j = (i + 1) % n;
-                if (j == i)
-                    break;
                 if (SegmentDistance(scrx, scry, scr[i], scr[j]) <= HIT_DISTANCE)
                     hit = true;
             }
@@ -120,11 +116,6 @@ namespace renvofen.micaps3
                 canvas.viewWidget.RefreshPainter();
         }
 
-        private static float Distance(float x, float y, float x1, float y1)
-        {
-            return (float)Math.Sqrt((x - x1) * (x - x1) + (y - y1) * (y - y1));
-        }
-
         /// <summary>
         /// 点 (px, py) 到线段 a-b 的距离。
         /// </summary>
@@ -133,13 +124,13 @@ namespace renvofen.micaps3
             float dx = b.X - a.X, dy = b.Y - a.Y;
             float len2 = dx * dx + dy * dy;
             if (len2 <= 0)
-                return Distance(px, py, a.X, a.Y);
+                return MyFunctions.distance(px, py, a.X, a.Y);
             float t = ((px - a.X) * dx + (py - a.Y) * dy) / len2;
             if (t < 0)
                 t = 0;
             else if (t > 1)
                 t = 1;
-            return Distance(px, py, a.X + t * dx, a.Y + t * dy);
+            return MyFunctions.distance(px, py, a.X + t * dx, a.Y + t * dy);
         }
     }
 }

@@ -77,9 +77,7 @@ namespace renvofen.micaps3
         /// </summary>
         public static string[] ToStringArray(string line)
         {
-            if (line == null)
-                return new string[] { "0" };
-            return CountAndFields(line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
+            return ToStringArrayLYA(line, null);
         }
 
         /// <summary>

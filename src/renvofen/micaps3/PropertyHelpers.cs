@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
 #endregion
 namespace renvofen.micaps3
 {
@@ -62,38 +61,11 @@ namespace renvofen.micaps3
     }
 
     /// <summary>
-    /// 只有线宽和线色的线属性（锋面、等值线等），缺省线宽 3、红色。
+    /// 只有线宽和线色的线属性（锋面、等值线等），缺省线宽 3、红色：即 LinePropertySM，
+    /// InitialProperty 用这个名字给等值线按钮。
     /// </summary>
-    [TypeConverter(typeof(MyPropertyConverter))]
-    public class LinewidthProperty
+    public class LinewidthProperty : LinePropertySM
     {
-        [TypeConverter(typeof(levelKindConverter))]
-        [Category("pLineProperty")]
-        [Browsable(true)]
-        [Description("线宽")]
-        [PropertyOrder(0)]
-        public int pLineWidth
-        {
-            get { return linewidth; }
-            // 只接受 1 到 60 的线宽，其余的值忽略，保持原值
-            set
-            {
-                if (value <= 0 || value > 60)
-                    return;
-                linewidth = value;
-            }
-        }
-
-        [Description("线色")]
-        [Category("pLineProperty")]
-        [PropertyOrder(1)]
-        public Color pLineColor
-        {
-            get { return linecolor; }
-            set { linecolor = value; }
-        }
-        protected int linewidth = 3;
-        protected Color linecolor = Color.Red;
     }
 
     #region 下拉列表转换器
