@@ -44,6 +44,33 @@ namespace renvofen.micaps3.cityfcstI
 
             GlobalUtil.UpdateText(this);
 
+            string[] wind_direction, wind_speed, weatherList;
+            if (!readLists(out wind_direction, out wind_speed, out weatherList))
+            {
+                // Returning here leaves temp null and the combo boxes empty, so later handlers and
+                // getChangedData have no object to write to.
+                return;
+            }
+
+            winddirection.Items.AddRange(wind_direction);
+            windspeed.Items.AddRange(wind_speed);
+            weather.Items.AddRange(weatherList);
+
+            // -1 and 9999 are the unchanged values. getChangedData returns them as they are for
+            // every field the user never touched.
+            temp = new C_CityfcstI.S_CF();
+            setUnchanged(temp);
+            temperatureWay = StringParser.Parse("温度不变");//缺省状态为保持原有状态
+            temperatrueChanged = false;
+            usefulChanged = false;
+        }
+
+        /// <summary>
+        /// 从cityfcsti.ini读取风向、风速和天气列表（singlefcst 也用），出错时返回false
+        /// </summary>
+        internal static bool readLists(out string[] wind_direction, out string[] wind_speed, out string[] weatherList)
+        {
+            wind_direction = wind_speed = weatherList = null;
             string pathCityfcst = "error";//每个插件所对应的目录
             GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out pathCityfcst);
 
@@ -56,9 +83,7 @@ namespace renvofen.micaps3.cityfcstI
                 {
                     MessageBox.Show("error occur when reading the cityfcsti.ini file");
                 }
-                // Returning here leaves temp null and the combo boxes empty, so later handlers and
-                // getChangedData have no object to write to.
-                return;
+                return false;
             }
 
             if (pathCityfcst == null)
@@ -73,17 +98,17 @@ namespace renvofen.micaps3.cityfcstI
 
             // RemoveEmptyEntries drops blank items such as those from ",," so they do not shift
             // the indexes used as codes. An empty or missing ini key gives an empty list.
-            string[] wind_direction = windd.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            string[] wind_speed = winds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            string[] weatherList = weaT.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            wind_direction = windd.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            wind_speed = winds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            weatherList = weaT.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            return true;
+        }
 
-            winddirection.Items.AddRange(wind_direction);
-            windspeed.Items.AddRange(wind_speed);
-            weather.Items.AddRange(weatherList);
-
-            // -1 and 9999 are the unchanged values. getChangedData returns them as they are for
-            // every field the user never touched.
-            temp = new C_CityfcstI.S_CF();
+        /// <summary>
+        /// 把所有字段设为“不修改”的值（singlefcst 也用）
+        /// </summary>
+        internal static void setUnchanged(C_CityfcstI.S_CF temp)
+        {
             temp.ID = -1;
             temp.JD = -1;
             temp.WD = -1;
@@ -99,9 +124,6 @@ namespace renvofen.micaps3.cityfcstI
             temp.TQ12 = -1;
             temp.TQ24 = -1;
             temp.SelectFlag = -1;
-            temperatureWay = StringParser.Parse("温度不变");//缺省状态为保持原有状态
-            temperatrueChanged = false;
-            usefulChanged = false;
         }
 
         void buttonOK_Click(object sender, EventArgs e)

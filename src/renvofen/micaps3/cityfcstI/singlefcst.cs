@@ -71,42 +71,16 @@ namespace renvofen.micaps3.cityfcstI
             // -1 and 9999 are the unchanged values. getChangedData returns them as they are for
             // every field the user never touched.
             temp = new C_CityfcstI.S_CF();
-            resetChangedData();
+            C_CityfcstL.setUnchanged(temp);
             temperatureWay = StringParser.Parse("温度不变");//缺省状态为保持原有状态
             temperatrueChanged = false;
             usefulChanged = false;
 
-            string pathCityfcst = "error";//每个插件所对应的目录
-            GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out pathCityfcst);
-
-            // TryGetValue sets the out value to null when the key is absent, so "error" survives
-            // only if the stored value itself is "error". A missing key falls to the null branch
-            // below.
-            if (pathCityfcst == "error")
-            {
-                if (GlobalRes.noMessageBox == false)
-                {
-                    MessageBox.Show("error occur when reading the cityfcsti.ini file");
-                }
-                // The combo boxes stay empty; setValue and OK cope with empty lists.
+            // The combo boxes stay empty when the ini file cannot be read; setValue and OK cope
+            // with empty lists.
+            string[] wind_direction, wind_speed, weatherList;
+            if (!C_CityfcstL.readLists(out wind_direction, out wind_speed, out weatherList))
                 return;
-            }
-
-            if (pathCityfcst == null)
-            {//为null的话换成下面这个目录
-                pathCityfcst = AppDomain.CurrentDomain.BaseDirectory + "\\AddIns\\cityfcstI";
-            }
-
-            IniFile f = new IniFile(pathCityfcst + @"\cityfcsti.ini");//对数据进行读取
-            string windd = f.ReadString(GlobalRes.language == "中文" ? "设置" : "Setup", GlobalRes.language == "中文" ? "风向" : "Winddirection", "");
-            string winds = f.ReadString(GlobalRes.language == "中文" ? "设置" : "Setup", GlobalRes.language == "中文" ? "风速" : "Windvelocity", "");
-            string weaT = f.ReadString(GlobalRes.language == "中文" ? "设置" : "Setup", GlobalRes.language == "中文" ? "天气" : "Weather", "");
-
-            // RemoveEmptyEntries drops blank items such as those from ",," so they do not shift
-            // the indexes used as codes. An empty or missing ini key gives an empty list.
-            string[] wind_direction = windd.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            string[] wind_speed = winds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            string[] weatherList = weaT.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
             winddirection12.Items.AddRange(wind_direction);
             windspeed12.Items.AddRange(wind_speed);
@@ -150,7 +124,7 @@ namespace renvofen.micaps3.cityfcstI
             temperature24.Text = temperatureText(station.TT24);
 
             rememberShownValues();
-            resetChangedData();
+            C_CityfcstL.setUnchanged(temp);
             temperatureWay = StringParser.Parse("温度不变");
             temperatrueChanged = false;
             usefulChanged = false;
@@ -158,7 +132,7 @@ namespace renvofen.micaps3.cityfcstI
 
         void buttonOK_Click(object sender, EventArgs e)
         {
-            resetChangedData();
+            C_CityfcstL.setUnchanged(temp);
             temperatrueChanged = false;
             usefulChanged = false;
 
@@ -228,25 +202,6 @@ namespace renvofen.micaps3.cityfcstI
             // SelectFlag 2 is stamped on each call, as C_CityfcstL does.
             temp.SelectFlag = 2;
             return temp;
-        }
-
-        private void resetChangedData()
-        {
-            temp.ID = -1;
-            temp.JD = -1;
-            temp.WD = -1;
-            temp.HB = -1;
-            temp.LEV = -1;
-            temp.GD = -1;
-            temp.TT12 = NO_DATA2;
-            temp.TT24 = NO_DATA2;
-            temp.DD12 = -1;
-            temp.FF12 = -1;
-            temp.DD24 = -1;
-            temp.FF24 = -1;
-            temp.TQ12 = -1;
-            temp.TQ24 = -1;
-            temp.SelectFlag = -1;
         }
 
         private void rememberShownValues()
