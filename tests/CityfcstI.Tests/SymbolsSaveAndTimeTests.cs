@@ -79,11 +79,19 @@ namespace CityfcstI.Tests
             Assert.Equal(6, Host.Rows(second).Length);
 
             string chosen = Host.Write("old");
-            Host.Answer<Form>(f =>
+            Action<Form> saveAsChosen = f =>
             {
                 f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = chosen;
                 f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-            });
+            };
+            // Mono opens a plain file dialog in the folder it remembers from earlier runs, which may be gone;
+            // a dialog opened in an existing folder first makes Mono remember that one instead.
+            using (var dialog = new SaveFileDialog { InitialDirectory = Path.GetDirectoryName(chosen) })
+            {
+                Host.Answer(saveAsChosen);
+                dialog.ShowDialog();
+            }
+            Host.Answer(saveAsChosen);
             layer.saveFile("null");
             Assert.Equal(Host.Rows(first).SelectMany(r => r), Host.Rows(chosen).SelectMany(r => r));
         }
