@@ -57,9 +57,8 @@ namespace cityfcstI
 			sr.Dispose();
 			sr.Close();
 			string[] aStr = renvofen.micaps3.GlobalRes.ToStringArrayLYA(lineStr, " ");
-			// The header must hold at least three space-separated fields with a numeric first
-			// field, otherwise this throws.
-			if (Convert.ToInt32(aStr[0]) != 0 && aStr[1] == "diamond" && aStr[2] == "8")
+			// aStr[0] is the field count; a header that stops before the type field is not type 8.
+			if (aStr.Length > 2 && Convert.ToInt32(aStr[0]) != 0 && aStr[1] == "diamond" && aStr[2] == "8")
 			{
 				return 8;
 			}

@@ -115,6 +115,9 @@ namespace CityfcstI.Tests
             {
                 title = Host.Find<Label>(f, "fcst12or24").Text;
                 Host.Find<ComboBox>(f, "windspeed").SelectedIndex = 6;
+                // A direction picked and taken back to the first entry leaves the direction unchanged.
+                Host.Find<ComboBox>(f, "winddirection").SelectedIndex = 2;
+                Host.Find<ComboBox>(f, "winddirection").SelectedIndex = 0;
                 Host.Find<TabControl>(f, "tabtemperature").SelectedIndex = 1;
                 Host.Find<TextBox>(f, "defineTemperature").Text = "-8";
                 Host.Press(f);
@@ -152,7 +155,7 @@ namespace CityfcstI.Tests
             Host.Click(layer, "RENVOFEN_MICAPS3_CITYFCSTI_9", new Point(s.X + 2, s.Y + 17));
             Host.Click(layer, "RENVOFEN_MICAPS3_CITYFCSTI_18", new Point(s.X + 2, s.Y - 11));
             Host.Click(layer, "RENVOFEN_MICAPS3_CITYFCSTI_5-6", new Point(s.X - 4, s.Y + 8));
-            Host.Click(layer, "RENVOFEN_MICAPS3_CITYFCSTI_9-10", new Point(s.X - 1, s.Y - 12));
+            Host.Click(layer, "RENVOFEN_MICAPS3_CITYFCSTI_9-10", new Point(s.X + 15, s.Y - 12));
             int shown = 0;
             Host.Answer<FormChange>(f =>
             {

@@ -20,6 +20,7 @@ namespace CityfcstI.Tests
 
             Assert.True(binding.CanCreateForFile(type8));
             Assert.False(binding.CanCreateForFile(type16));
+            Assert.False(binding.CanCreateForFile(Host.Write("diamond\n")));
             ILayer layer = binding.CreateLayerForFile(new OpenedFile(type8));
             Assert.Equal("城市预报", layer.LayerName);
             Assert.Equal("Success", ((MicapsInteractiveLayerWrapper)layer).LoadStatus);
@@ -166,6 +167,14 @@ namespace CityfcstI.Tests
             Assert.Equal(9999, LayerOrder(first));
             Assert.Equal("城市预报", first.Description());
 
+            // Hiding turns the display flags off and showing turns them on, whatever was set before.
+            var shown = (C_cityfcstI_Property)first.GetPropertyInstance();
+            shown.yincang12 = true;
+            shown.yincang12 = true;
+            shown.yincang24 = false;
+            Assert.Equal(new[] { false, false, false, true, true, true }, new[] { shown.xianshiwendu12, shown.xianshifeng12,
+                shown.xianshitianqi12, shown.xianshiwendu24, shown.xianshifeng24, shown.xianshitianqi24 });
+
             string deployed = GlobalRes.DeployModual["RENVOFEN_MICAPS3_CITYFCSTI"];
             string dir = Host.NewDir();
             File.WriteAllText(Path.Combine(dir, "cityfcsti.ini"), "[显示设置]\n符号大小=12\n站点颜色=Green\n自动颜色=false\n");
@@ -180,6 +189,13 @@ namespace CityfcstI.Tests
                 p = (C_cityfcstI_Property)new C_CityfcstI().GetPropertyInstance();
                 Assert.Equal(8f, p.fuhaodaxiao);
                 Assert.True(p.AutoStationColor);
+                File.WriteAllText(Path.Combine(dir, "cityfcsti.ini"), "[显示设置]\n站点颜色=Green\n");
+                Assert.Equal(8f, new C_cityfcstI_Property().fuhaodaxiao);
+
+                // Without a deployment entry no ini file is read: the defaults stay.
+                GlobalRes.DeployModual.Remove("RENVOFEN_MICAPS3_CITYFCSTI");
+                Assert.Equal(6f, new C_cityfcstI_Property().fuhaodaxiao);
+                Assert.Equal(6f, ((C_cityfcstI_Property)new C_CityfcstI().GetPropertyInstance()).fuhaodaxiao);
             }
             finally
             {

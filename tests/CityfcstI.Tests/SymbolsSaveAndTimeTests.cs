@@ -32,10 +32,16 @@ namespace CityfcstI.Tests
             Host.Click(layer, "RENVOFEN_MICAPS3_INTERACTIVE_XiaoYu", rain);
             Host.Click(layer, "RENVOFEN_MICAPS3_INTERACTIVE_TaiFeng", typhoon);
             Host.Click(layer, "RENVOFEN_MICAPS3_INTERACTIVE_TaiFeng", typhoon, 2);
+            var shower = new Point(500, 300);
+            var whirlwind = new Point(500, 450);
+            Host.Click(layer, "RENVOFEN_MICAPS3_INTERACTIVE_ZhenXue", shower);
+            Host.Click(layer, "RENVOFEN_MICAPS3_INTERACTIVE_XuanZhuanFeng", whirlwind);
 
             Host.View.Map.ViewWidget.RefreshPainter();
             Assert.True(MarksNear(layer, rain, Color.Red) > 0);
             Assert.Equal(3, MarksNear(layer, typhoon, Color.Red));
+            Assert.True(MarksNear(layer, shower, Color.Red) > 0);
+            Assert.True(MarksNear(layer, whirlwind, Color.Red) > 0);
             Bitmap shown = Host.View.Map.ViewWidget.GlGraphics.Bitmap;
             Assert.Contains(Enumerable.Range(-10, 20).SelectMany(dx => Enumerable.Range(-10, 20).Select(dy => shown.GetPixel(typhoon.X + dx, typhoon.Y + dy))),
                 c => c.R > 200 && c.G < 80 && c.B < 80);
@@ -57,15 +63,25 @@ namespace CityfcstI.Tests
             Assert.Equal(new[] { false, true, true }, at.Select(p => MarksNear(layer, p, Color.Red) > 0));
             Host.Click(layer, Cut, new Point(405, 405), 2);
             Assert.Equal(new[] { false, false, false }, at.Select(p => MarksNear(layer, p, Color.Red) + MarksNear(layer, p, Color.Green) > 0));
+
+            // A click in the middle of what is drawn for a symbol cuts it.
+            var moderate = new Point(500, 350);
+            Host.Click(layer, "RENVOFEN_MICAPS3_INTERACTIVE_ZhongYu", moderate);
+            var g = new RecordingGraphics();
+            layer.Draw(g);
+            var drawn = g.Calls.Where(c => c.Item3.ToArgb() == Color.Red.ToArgb()
+                && Math.Abs(c.Item4.X - moderate.X) < 40 && Math.Abs(c.Item4.Y - moderate.Y) < 40).ToList();
+            Host.Click(layer, Cut, new Point((int)drawn.Average(c => c.Item4.X), (int)drawn.Average(c => c.Item4.Y)));
+            Assert.Equal(0, MarksNear(layer, moderate, Color.Red) + MarksNear(layer, moderate, Color.Green));
         }
 
         [Fact]
-        public void SaveFileWritesOverAnExistingFileOnlyAndReadsBack()
+        public void SaveFileWritesNewAndExistingFilesAndReadsBack()
         {
             C_CityfcstI layer = Host.Open(Host.Write(Host.Type8()));
             string missing = Path.Combine(Host.NewDir(), "26121408.024");
             layer.saveFile(missing);
-            Assert.False(File.Exists(missing));
+            Assert.Equal(6, Host.Rows(missing).Length);
 
             string first = Host.Write("old");
             layer.saveFile(first);
@@ -78,7 +94,7 @@ namespace CityfcstI.Tests
             Assert.Equal(Host.Rows(first).SelectMany(r => r), Host.Rows(second).SelectMany(r => r));
             Assert.Equal(6, Host.Rows(second).Length);
 
-            string chosen = Host.Write("old");
+            string chosen = Path.Combine(Host.NewDir(), "26121408.024");
             Action<Form> saveAsChosen = f =>
             {
                 f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = chosen;
@@ -113,7 +129,7 @@ namespace CityfcstI.Tests
         }
 
         [Fact]
-        public void ClosestFileIsChosenUntilANameDoesNotParse()
+        public void ClosestFileIsChosenPastNamesThatDoNotParse()
         {
             var layer = new C_CityfcstI();
             string dir = Host.NewDir();
@@ -127,9 +143,13 @@ namespace CityfcstI.Tests
             Assert.Equal(Path.Combine(dir, "26121500.048"), layer.getFilenameByTimeInterval(any, 1, new DateTime(2026, 12, 17, 0, 0, 0), out interval));
             Assert.Equal(0, interval);
 
-            File.WriteAllText(Path.Combine(dir, "26121409.bad"), "");
-            Assert.Equal(Path.Combine(dir, "26121408.048"), layer.getFilenameByTimeInterval(any, 1, new DateTime(2026, 12, 17, 0, 0, 0), out interval));
-            Assert.Equal(16 * 60, interval);
+            // The copy that saving leaves sorts between 26121408.024 and the later files.
+            File.WriteAllText(Path.Combine(dir, "26121408.024.bak"), "");
+            Assert.Equal(Path.Combine(dir, "26121500.048"), layer.getFilenameByTimeInterval(any, 1, new DateTime(2026, 12, 17, 0, 0, 0), out interval));
+            Assert.Equal(0, interval);
+            string notes = Path.Combine(Host.NewDir(), "readme.txt");
+            File.WriteAllText(notes, "");
+            Assert.Equal("--", layer.getFilenameByTimeInterval(notes, 1, DateTime.Now, out interval));
             Assert.Equal("error", layer.getFilenameByTimeInterval(Path.Combine(dir, "none"), 1, DateTime.Now, out interval));
         }
 

@@ -3015,6 +3015,7 @@ namespace renvofen.micaps3
                     num++;
                     if (num == 1 && strArr[i].Trim() != "diamond")
                     {
+                        fileReader.Close();
                         if (!GlobalRes.noMessageBox)
                         MessageBox.Show(StringParser.Parse("${res:2010413155231782.MessageBox}"));
                         return "Failed";
@@ -3093,6 +3094,7 @@ namespace renvofen.micaps3
 					// A file with no stations is rejected before any array is allocated.
 					if (this.totalStations <= 0)
 					{
+						freecPointer(anaValue);
 						if (!GlobalRes.noMessageBox)
 						MessageBox.Show(StringParser.Parse("${res:2010413155231829.MessageBox}"));
 						return "Failed";
@@ -3122,6 +3124,7 @@ namespace renvofen.micaps3
                         pNode[i].FF24 = (int)(*(anaValue + 6 + i * 12 + 11));
                         pNode[i].SelectFlag = 0;
                     }
+                    freecPointer(anaValue);
                 }
                 else
                 {
@@ -3191,6 +3194,7 @@ namespace renvofen.micaps3
             }
             else
             {
+                fileReader.Close();
                 return "Failed";
             }
 
@@ -3553,7 +3557,7 @@ namespace renvofen.micaps3
                     case "RENVOFEN_MICAPS3_INTERACTIVE_ZhongXue":
                     case "RENVOFEN_MICAPS3_INTERACTIVE_DaXue":
                     case "RENVOFEN_MICAPS3_INTERACTIVE_BaoXue":
-                    case "RENVOFEN_MICAPS3_INTERACTIVE_ZhengXue":
+                    case "RENVOFEN_MICAPS3_INTERACTIVE_ZhenXue":
                     case "RENVOFEN_MICAPS3_INTERACTIVE_FuChen":
                     case "RENVOFEN_MICAPS3_INTERACTIVE_YangSha":
                     case "RENVOFEN_MICAPS3_INTERACTIVE_QiangShaBao":
@@ -3565,7 +3569,7 @@ namespace renvofen.micaps3
                     case "RENVOFEN_MICAPS3_INTERACTIVE_LeiBao":
                     case "RENVOFEN_MICAPS3_INTERACTIVE_BingBao":
                     case "RENVOFEN_MICAPS3_INTERACTIVE_ShuangDong":
-                    case "RENVOFEN_MICAPS3_INTERACTIVE_XuanZhuangFeng":
+                    case "RENVOFEN_MICAPS3_INTERACTIVE_XuanZhuanFeng":
                     case "RENVOFEN_MICAPS3_INTERACTIVE_TaiFeng":
                     case "RENVOFEN_MICAPS3_INTERACTIVE_WuFeng":
                     case "RENVOFEN_MICAPS3_INTERACTIVE_BaoYu":
@@ -3744,7 +3748,8 @@ namespace renvofen.micaps3
                      this.map.ViewWidget.Refresh();
                      return;
                }
-              PlotTQX = pNode[n].xx - 1 / map.ScalefX;
+              // Same anchor as the 24h barb in Draw (-1 + 16, -12).
+              PlotTQX = pNode[n].xx + 15 / map.ScalefX;
               PlotTQY = pNode[n].yy - 12 / map.ScalefX;
               if (MyFunctions.distance(xScrPos1, yScrPos1, PlotTQX, PlotTQY) < 12 / (map.ScalefX))
                 {
@@ -3930,12 +3935,11 @@ namespace renvofen.micaps3
                 int fcst;
                 DateTime baseDT;
                 thisDT = this.getDateTimeFromFilename(filenames[i], out baseDT, out fcst);
-                // The scan stops at the first name that cannot be parsed. It returns the best
-                // match so far, or "--" if there is none yet.
+                // Names that cannot be parsed, such as the .bak copies that saving leaves, are
+                // skipped.
                 if (thisDT == dt)
                 {
-                    realInterval = itvalOld;
-                    return nextFile;
+                    continue;
                 }
                 ts = thisDT - specialTime;
                 itval = ts.TotalMinutes;
@@ -3952,8 +3956,9 @@ namespace renvofen.micaps3
                     nextFile = filenames[i];
                 }
             }
+            // "--" when no name in the folder parses.
             realInterval = itvalOld;
-            return filenames[id];
+            return nextFile;
         }
 
         /// <summary>
@@ -4035,6 +4040,8 @@ namespace renvofen.micaps3
                     tmpList.Add(pNode[i]);
                 }
             }
+            compassRegion.Dispose();
+            compassPath.Dispose();
 
             //复制交互站点列表
             interactiveNode = new S_CF[tmpList.Count];
@@ -4266,19 +4273,12 @@ namespace renvofen.micaps3
         }
 
         /// <summary>
-        /// Same writer without the backup step. It is used by saveFile and works only on a file
-        /// that already exists.
+        /// Same writer without the backup step. It is used by saveFile and writes a new file as
+        /// well as an existing one.
         /// </summary>
         private string saveChange2file2(string filename)
         {
             StreamWriter fileWriter = null;
-            if(File.Exists(filename))
-            {
-            }
-            else
-            {
-                return "Cancle";
-            }
             string fullname = filename;
             //提取完整路径信息 X2
             string[] fullnames = fullname.Split(Path.DirectorySeparatorChar);

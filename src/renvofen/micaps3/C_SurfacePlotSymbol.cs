@@ -35,7 +35,7 @@ namespace renvofen.micaps3
                     break;
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_ZhongYu"):
                     i = 61;
-                    this.DrawWeather(pDC, x - 16, y - 16, i, pen);
+                    this.DrawWeather(pDC, x, y, i, pen);
                     rect = new Rectangle((int)x, (int)y, 32, 32);
                     break;
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_DaYu"):
@@ -88,7 +88,7 @@ namespace renvofen.micaps3
                     this.DrawWeather(pDC, x, y, i, pen);
                     rect = new Rectangle((int)x, (int)y, 32, 32);
                     break;
-                case ("RENVOFEN_MICAPS3_INTERACTIVE_ZhengXue"):
+                case ("RENVOFEN_MICAPS3_INTERACTIVE_ZhenXue"):
                     i = 85;
                     this.DrawWeather(pDC, x, y, i, pen);
                     rect = new Rectangle((int)x, (int)y, 32, 32);
@@ -162,7 +162,7 @@ namespace renvofen.micaps3
                     break;
                 // Two barbs of speed 20 point in opposite directions (0 and 180). The second is
                 // offset up and to the right, so the hit box is placed above the anchor.
-                case ("RENVOFEN_MICAPS3_INTERACTIVE_XuanZhuangFeng"):
+                case ("RENVOFEN_MICAPS3_INTERACTIVE_XuanZhuanFeng"):
                     DrawWindXY(pDC, new PointF(x, y), 20, 0, 1.5f, pen, 0, 1);
                     DrawWindXY(pDC, new PointF(x + 12.0f, y - 24.0f), 20, 180, 1.5f, pen, 0, 1);
                     rect = new Rectangle((int)x, (int)y - 32, 32, 32);
@@ -538,6 +538,7 @@ namespace renvofen.micaps3
             {
                 canvas.FillPolygon(new SolidBrushs(color), ptf2);
             }
+            pen.Dispose();
         }
 
         /// <summary>
@@ -602,7 +603,7 @@ namespace renvofen.micaps3
             map.MemTY(pt[0].X, pt[0].Y, ref x, ref y);
             // Unselected symbols are red and a selected symbol is green. Selected() flips the flag
             // and redraws, which is what gives the click highlight.
-            Pen pen=new Pen(new SolidBrush(Color.Red));
+            Pen pen=new Pen(Color.Red);
             if (selected)
             {
                 pen.Color = Color.Green;
@@ -653,7 +654,7 @@ namespace renvofen.micaps3
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_ZhongXue"):
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_DaXue"):
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_BaoXue"):
-                case ("RENVOFEN_MICAPS3_INTERACTIVE_ZhengXue"):
+                case ("RENVOFEN_MICAPS3_INTERACTIVE_ZhenXue"):
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_FuChen"):
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_YangSha"):
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_QiangShaBao"):
@@ -665,7 +666,7 @@ namespace renvofen.micaps3
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_LeiBao"):
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_BingBao"):
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_ShuangDong"):
-                case ("RENVOFEN_MICAPS3_INTERACTIVE_XuanZhuangFeng"):
+                case ("RENVOFEN_MICAPS3_INTERACTIVE_XuanZhuanFeng"):
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_TaiFeng"):
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_WuFeng"):
                 case ("RENVOFEN_MICAPS3_INTERACTIVE_3Feng"):

@@ -75,17 +75,21 @@ namespace renvofen.micaps3
 			Initialize();
 			IsInitialized = true;
 			string deployFils = "error";
-			// TryGetValue writes null on a missing key, so deployFils ends up null rather than
-			// "error" and this check does not catch an absent deployment entry.
-			GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out deployFils);
-			if (deployFils == "error")
+			// Without a deployment entry no ini file is read and the defaults stay.
+			if (!GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out deployFils))
 			{
 				return;
 			}
 			IniFile ini = new IniFile(deployFils + "\\cityfcsti.ini");
-			// This read sits outside any try, so a missing or non-numeric symbol size throws out
-			// of the constructor; a blank value gives 0 and falls to the 6..16 clamp below.
-			symbolSize = Convert.ToInt32(ini.ReadString(GlobalRes.language == "中文" ? "显示设置" : "displaysetup", GlobalRes.language == "中文" ? "符号大小" : "symbolsize", ""));
+			// A missing or non-numeric symbol size gives 8, as in the other constructor.
+			try
+			{
+				symbolSize = Convert.ToInt32(ini.ReadString(GlobalRes.language == "中文" ? "显示设置" : "displaysetup", GlobalRes.language == "中文" ? "符号大小" : "symbolsize", ""));
+			}
+			catch
+			{
+				symbolSize = 8;
+			}
 			try
 			{
 				// Colour and auto-colour share one try, so a bad colour string also leaves
@@ -109,8 +113,7 @@ namespace renvofen.micaps3
 			Initialize();
 			IsInitialized = true;
 			string deployFils = "error";
-			GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out deployFils);
-			if (deployFils == "error")
+			if (!GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out deployFils))
 			{
 				return;
 			}
@@ -313,11 +316,10 @@ namespace renvofen.micaps3
             get { return hide12; }
             set
             {
-                // The three display flags take the old hide12 value, before the new one is stored,
-                // so they lag one assignment behind: setting true then false leaves them true.
-                xianshiwendu12 = hide12;
-                xianshifeng12 = hide12;
-                xianshitianqi12 = hide12;
+                // Hiding turns the three display flags off, showing turns them on.
+                xianshiwendu12 = !value;
+                xianshifeng12 = !value;
+                xianshitianqi12 = !value;
                 hide12 = value;
             }
         }
@@ -330,10 +332,10 @@ namespace renvofen.micaps3
             get { return hide24; }
             set
             {
-                // Same ordering as yincang12: the 24-hour flags receive the previous hide24 value.
-                xianshiwendu24 = hide24;
-                xianshifeng24 = hide24;
-                xianshitianqi24 = hide24;
+                // Same as yincang12 for the 24-hour flags.
+                xianshiwendu24 = !value;
+                xianshifeng24 = !value;
+                xianshitianqi24 = !value;
                 hide24 = value;
             }
         }

@@ -39,7 +39,7 @@ namespace renvofen.micaps3
             // A name that is not in the list is ignored, and the previous selection stays.
             set
             {
-                if (ListDataLineType.strLineTypeName == null)
+                if (ListDataPointSign.strPointSignName == null)
                     return;
                 bool isExist = false;
                 Int32 i = 0;

@@ -149,14 +149,14 @@ namespace renvofen.micaps3.cityfcstI
             // leaves both fields untouched, so set12or24 must be called before the user edits.
             if (fcst12or24.Text == StringParser.Parse("12小时城市预报"))
             {
-                // Index 0 maps to -45 and index 1 to 0; each further entry adds 45 degrees. For
-                // example, index 3 gives (3-1)*45 = 90. A list longer than 9 entries yields values
-                // past 315.
-                temp.DD12 = (winddirection.SelectedIndex - 1) * 45;
+                // Index 0 (no change) maps to -1 and index 1 to 0; each further entry adds 45
+                // degrees. For example, index 3 gives (3-1)*45 = 90. A list longer than 9 entries
+                // yields values past 315.
+                temp.DD12 = winddirection.SelectedIndex > 0 ? (winddirection.SelectedIndex - 1) * 45 : -1;
             }
             else if (fcst12or24.Text == StringParser.Parse("24小时城市预报"))
             {
-                temp.DD24 = (winddirection.SelectedIndex - 1) * 45;
+                temp.DD24 = winddirection.SelectedIndex > 0 ? (winddirection.SelectedIndex - 1) * 45 : -1;
             }
         }
 
