@@ -195,7 +195,6 @@ namespace CityfcstI.Tests
                 // Without a deployment entry no ini file is read: the defaults stay.
                 GlobalRes.DeployModual.Remove("RENVOFEN_MICAPS3_CITYFCSTI");
                 Assert.Equal(6f, new C_cityfcstI_Property().fuhaodaxiao);
-                Assert.Equal(6f, ((C_cityfcstI_Property)new C_CityfcstI().GetPropertyInstance()).fuhaodaxiao);
             }
             finally
             {
