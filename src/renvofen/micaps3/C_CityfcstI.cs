@@ -3928,7 +3928,6 @@ namespace renvofen.micaps3
             double itval;
             double itvalOld = interval.TotalMinutes;
             string nextFile = "--";
-            int id = 0;
 
             for (int i = 0; i < filenames.Length; i++)
             {
@@ -3952,7 +3951,6 @@ namespace renvofen.micaps3
                 if (itvalOld > itval)
                 {
                     itvalOld = itval;
-                    id = i;
                     nextFile = filenames[i];
                 }
             }

@@ -74,7 +74,7 @@ namespace renvofen.micaps3
 			appVersion = Micaps.Core.StringParser.Parse("${res:2010413155231579.TEXT}");
 			Initialize();
 			IsInitialized = true;
-			string deployFils = "error";
+			string deployFils;
 			// Without a deployment entry no ini file is read and the defaults stay.
 			if (!GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out deployFils))
 			{
@@ -112,7 +112,7 @@ namespace renvofen.micaps3
 			// constructor; the font is built on every call.
 			Initialize();
 			IsInitialized = true;
-			string deployFils = "error";
+			string deployFils;
 			if (!GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out deployFils))
 			{
 				return;

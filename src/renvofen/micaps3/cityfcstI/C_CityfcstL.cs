@@ -126,6 +126,14 @@ namespace renvofen.micaps3.cityfcstI
             temp.SelectFlag = -1;
         }
 
+        /// <summary>
+        /// 风向列表的序号转为风向（singlefcst 也用）：0（不变）为 -1，1 为 0 度，其后每项加 45 度
+        /// </summary>
+        internal static int indexToDirection(int index)
+        {
+            return index > 0 ? (index - 1) * 45 : -1;
+        }
+
         void buttonOK_Click(object sender, EventArgs e)
         {
             // SelectedIndex 0 counts as "no change", so only a pick past the first entry, or a
@@ -149,14 +157,13 @@ namespace renvofen.micaps3.cityfcstI
             // leaves both fields untouched, so set12or24 must be called before the user edits.
             if (fcst12or24.Text == StringParser.Parse("12小时城市预报"))
             {
-                // Index 0 (no change) maps to -1 and index 1 to 0; each further entry adds 45
-                // degrees. For example, index 3 gives (3-1)*45 = 90. A list longer than 9 entries
-                // yields values past 315.
-                temp.DD12 = winddirection.SelectedIndex > 0 ? (winddirection.SelectedIndex - 1) * 45 : -1;
+                // For example, index 3 gives (3-1)*45 = 90. A list longer than 9 entries yields
+                // values past 315.
+                temp.DD12 = indexToDirection(winddirection.SelectedIndex);
             }
             else if (fcst12or24.Text == StringParser.Parse("24小时城市预报"))
             {
-                temp.DD24 = winddirection.SelectedIndex > 0 ? (winddirection.SelectedIndex - 1) * 45 : -1;
+                temp.DD24 = indexToDirection(winddirection.SelectedIndex);
             }
         }
 

@@ -141,13 +141,13 @@ namespace renvofen.micaps3.cityfcstI
             if (weather12.SelectedIndex != shownWeather12)
                 temp.TQ12 = indexToCode(weather12.SelectedIndex);
             if (winddirection12.SelectedIndex != shownWinddirection12)
-                temp.DD12 = indexToDirection(winddirection12.SelectedIndex);
+                temp.DD12 = C_CityfcstL.indexToDirection(winddirection12.SelectedIndex);
             if (windspeed12.SelectedIndex != shownWindspeed12)
                 temp.FF12 = indexToCode(windspeed12.SelectedIndex);
             if (weather24.SelectedIndex != shownWeather24)
                 temp.TQ24 = indexToCode(weather24.SelectedIndex);
             if (winddirection24.SelectedIndex != shownWinddirection24)
-                temp.DD24 = indexToDirection(winddirection24.SelectedIndex);
+                temp.DD24 = C_CityfcstL.indexToDirection(winddirection24.SelectedIndex);
             if (windspeed24.SelectedIndex != shownWindspeed24)
                 temp.FF24 = indexToCode(windspeed24.SelectedIndex);
 
@@ -240,11 +240,6 @@ namespace renvofen.micaps3.cityfcstI
         private static int indexToCode(int index)
         {
             return index > 0 ? index - 1 : -1;
-        }
-
-        private static int indexToDirection(int index)
-        {
-            return index > 0 ? (index - 1) * 45 : -1;
         }
 
         private static void selectIndex(ComboBox box, int index)
