@@ -3066,7 +3066,7 @@ namespace renvofen.micaps3
             property.savePath = path;
             #endregion
 
-            property.SetFileDiscreption(description);
+            property.SetFileDescription(description);
 
             #region 读取完整数据
 
@@ -3208,7 +3208,7 @@ namespace renvofen.micaps3
             property.yubaoshijian_shi = dataDT.Hour;
             property.zhandianshu = totalStations;
 
-            property.SetFileDiscreption();
+            property.SetFileDescription();
             property.SetSaveFilename();
             this.openFilename = property.baocunwenjian;
 

@@ -19,7 +19,7 @@ namespace renvofen.micaps3
 		private bool autoColor = true;
 		private bool hide12 = false;
 		private bool hide24 = false;
-		private bool hideID = false;
+		private bool showID = false;
 		private float fontsize = 10;
 		private Color stationIDColor = Color.Indigo;
 		private Color stationColor = Color.Blue;
@@ -30,13 +30,13 @@ namespace renvofen.micaps3
 		private Color symbolColor12 = Color.Black;
 		private Color symbolColor24 = Color.Black;
 
-		private bool hideTemp12 = true;
-		private bool hideTemp24 = true;
-		private bool hideWind12 = true;
-		private bool hideWind24 = true;
-		private bool hideWeather12 = true;
-		private bool hideWeather24 = true;
-		private bool hideStation = true;
+		private bool showTemp12 = true;
+		private bool showTemp24 = true;
+		private bool showWind12 = true;
+		private bool showWind24 = true;
+		private bool showWeather12 = true;
+		private bool showWeather24 = true;
+		private bool showStation = true;
 		private float symbolSize = 6;
 		/// <summary>
 		/// The save folder is fixed under the application base directory and is prefixed to every
@@ -45,7 +45,7 @@ namespace renvofen.micaps3
 		public string savePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "micaps8\\";
 		private string appVersion;
 		private string saveFilename;
-		private string fileDiscreption;
+		private string fileDescription;
 		private int fcstYear;
 		private int fcstMonth;
 		private int fcstDay;
@@ -74,13 +74,13 @@ namespace renvofen.micaps3
 			appVersion = Micaps.Core.StringParser.Parse("${res:2010413155231579.TEXT}");
 			Initialize();
 			IsInitialized = true;
-			string deployFils;
+			string deployFolder;
 			// Without a deployment entry no ini file is read and the defaults stay.
-			if (!GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out deployFils))
+			if (!GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out deployFolder))
 			{
 				return;
 			}
-			IniFile ini = new IniFile(deployFils + "\\cityfcsti.ini");
+			IniFile ini = new IniFile(deployFolder + "\\cityfcsti.ini");
 			// A missing or non-numeric symbol size gives 8, as in the other constructor.
 			try
 			{
@@ -112,8 +112,8 @@ namespace renvofen.micaps3
 			// constructor; the font is built on every call.
 			Initialize();
 			IsInitialized = true;
-			string deployFils;
-			if (!GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out deployFils))
+			string deployFolder;
+			if (!GlobalRes.DeployModual.TryGetValue("RENVOFEN_MICAPS3_CITYFCSTI", out deployFolder))
 			{
 				return;
 			}
@@ -124,7 +124,7 @@ namespace renvofen.micaps3
 			}
 			try
 			{
-				IniFile ini = new IniFile( deployFils + "\\" + inifilename);
+				IniFile ini = new IniFile( deployFolder + "\\" + inifilename);
 				// Unlike the parameterless constructor, a read or parse failure here is caught
 				// below and resets the size to 8.
 				symbolSize = Convert.ToInt32(ini.ReadString(GlobalRes.language == "中文" ? "显示设置" : "displaysetup", GlobalRes.language == "中文" ? "符号大小" : "symbolsize", ""));
@@ -148,8 +148,8 @@ namespace renvofen.micaps3
 		}
 		private void Initialize()
 		{
-			string hz = Micaps.Core.StringParser.Parse("${res:2010413155231704.TEXT}");
-			font = new Font(hz, 9, FontStyle.Regular);
+			string fontName = Micaps.Core.StringParser.Parse("${res:2010413155231704.TEXT}");
+			font = new Font(fontName, 9, FontStyle.Regular);
             if (IsInitialized)
             {
                 return;
@@ -183,16 +183,16 @@ namespace renvofen.micaps3
 		[GlobalizedProperty("C_cityfcstI_Property.wenjianshuoming.Name", "C_cityfcstI_Property.wenjianshuoming.Description", "C_cityfcstI_Property.wenjianshuoming.Category")]
 		public string wenjianshuoming
 		{
-			get { return fileDiscreption; }
-			set { fileDiscreption = value; }
+			get { return fileDescription; }
+			set { fileDescription = value; }
 		}
 
-        public void SetFileDiscreption()
+        public void SetFileDescription()
         {
             // Every forecast-time setter calls this, so both the description and the save file
             // name are rebuilt after each single field change, and intermediate values appear
             // while fields are set one by one.
-            fileDiscreption = yubaoshijian_nian.ToString("0000") + Micaps.Core.StringParser.Parse("${res:2010414100328955.TEXT}")
+            fileDescription = yubaoshijian_nian.ToString("0000") + Micaps.Core.StringParser.Parse("${res:2010414100328955.TEXT}")
                      + yubaoshijian_yue.ToString("00") + Micaps.Core.StringParser.Parse("${res:2010414100328970.TEXT}")
                      + yubaoshijian_ri.ToString("00") + Micaps.Core.StringParser.Parse("${res:2010414100328986.TEXT}")
                      + yubaoshijian_shi.ToString("00") + Micaps.Core.StringParser.Parse("${res:2010414100329111.TEXT}")
@@ -203,9 +203,9 @@ namespace renvofen.micaps3
         /// <summary>
         /// This overload stores the text as given and does not touch the save file name.
         /// </summary>
-        public void SetFileDiscreption(string value)
+        public void SetFileDescription(string value)
         {
-            fileDiscreption = value;
+            fileDescription = value;
         }
 
 		/// <summary>
@@ -236,7 +236,7 @@ namespace renvofen.micaps3
 		public int yubaoshijian_nian
 		{
 			get { return fcstYear; }
-			set { fcstYear = value; SetFileDiscreption(); }
+			set { fcstYear = value; SetFileDescription(); }
 		}
 
 		/// <summary>
@@ -247,7 +247,7 @@ namespace renvofen.micaps3
 		public int yubaoshijian_yue
 		{
 			get { return fcstMonth; }
-			set { fcstMonth = value; SetFileDiscreption(); }
+			set { fcstMonth = value; SetFileDescription(); }
 		}
 
 		/// <summary>
@@ -258,7 +258,7 @@ namespace renvofen.micaps3
 		public int yubaoshijian_ri
 		{
 			get { return fcstDay; }
-			set { fcstDay = value; SetFileDiscreption(); }
+			set { fcstDay = value; SetFileDescription(); }
 		}
 
 		/// <summary>
@@ -269,7 +269,7 @@ namespace renvofen.micaps3
 		public int yubaoshijian_shi
 		{
 			get { return fcstHour; }
-			set { fcstHour = value; SetFileDiscreption(); }
+			set { fcstHour = value; SetFileDescription(); }
 		}
 
 		/// <summary>
@@ -280,7 +280,7 @@ namespace renvofen.micaps3
 		public int yubaoshijian_yubaoshixiao
 		{
 			get { return fcstFcstTime; }
-			set { fcstFcstTime = value; SetFileDiscreption(); }
+			set { fcstFcstTime = value; SetFileDescription(); }
 		}
 
 		/// <summary>
@@ -346,11 +346,11 @@ namespace renvofen.micaps3
 		[GlobalizedProperty("C_cityfcstI_Property.xianshiwendu12.Name", "C_cityfcstI_Property.xianshiwendu12.Description", "C_cityfcstI_Property.xianshiwendu12.Category")]
 		public bool xianshiwendu12
 		{
-			// The field is named hideTemp12 but backs a "show" property; both start as true.
-			get { return hideTemp12; }
+			// The field is named showTemp12 but backs a "show" property; both start as true.
+			get { return showTemp12; }
 			set
 			{
-				hideTemp12 = value;
+				showTemp12 = value;
 			}
 		}
 		/// <summary>
@@ -360,10 +360,10 @@ namespace renvofen.micaps3
 
 		public bool xianshiwendu24
 		{
-			get { return hideTemp24; }
+			get { return showTemp24; }
 			set
 			{
-				hideTemp24 = value;
+				showTemp24 = value;
 			}
 		}
 
@@ -374,10 +374,10 @@ namespace renvofen.micaps3
 
 		public bool xianshifeng12
 		{
-			get { return hideWind12; }
+			get { return showWind12; }
 			set
 			{
-				hideWind12 = value;
+				showWind12 = value;
 			}
 		}
 		/// <summary>
@@ -387,10 +387,10 @@ namespace renvofen.micaps3
 
 		public bool xianshifeng24
 		{
-			get { return hideWind24; }
+			get { return showWind24; }
 			set
 			{
-				hideWind24 = value;
+				showWind24 = value;
 			}
 		}
 		/// <summary>
@@ -400,10 +400,10 @@ namespace renvofen.micaps3
 
 		public bool xianshitianqi12
 		{
-			get { return hideWeather12; }
+			get { return showWeather12; }
 			set
 			{
-				hideWeather12 = value;
+				showWeather12 = value;
 			}
 		}
 		/// <summary>
@@ -413,10 +413,10 @@ namespace renvofen.micaps3
 
 		public bool xianshitianqi24
 		{
-			get { return hideWeather24; }
+			get { return showWeather24; }
 			set
 			{
-				hideWeather24 = value;
+				showWeather24 = value;
 			}
 		}
 
@@ -426,10 +426,10 @@ namespace renvofen.micaps3
         [GlobalizedProperty("C_cityfcstI_Property.xianshizhanhao.Name", "C_cityfcstI_Property.xianshizhanhao.Description", "C_cityfcstI_Property.xianshizhanhao.Category")]
         public bool xianshizhanhao
         {
-            get { return hideID; }
+            get { return showID; }
             set
             {
-                hideID = value;
+                showID = value;
             }
         }
 		/// <summary>
@@ -439,10 +439,10 @@ namespace renvofen.micaps3
 
 		public bool xianshizhandian
 		{
-			get { return hideStation; }
+			get { return showStation; }
 			set
 			{
-				hideStation = value;
+				showStation = value;
 			}
 		}
 		
