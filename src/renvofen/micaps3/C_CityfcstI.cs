@@ -106,14 +106,14 @@ namespace renvofen.micaps3
         #endregion
 
         private bool firstDraw;
-        private int openDlgDislplayNum;
+        private int openDlgDisplayNum;
 		FormChange frmchange;
         #region 撤销相关变量
         protected static int operationNo = 0;
         #endregion
 
         //弹出确认对话框
-        private Confirmation ag;//暴露1个事件供撤销使用
+        private Confirmation operationCompleted;//暴露1个事件供撤销使用
 
         public System.Collections.ArrayList cutList;
         public System.Collections.ArrayList items;
@@ -2451,7 +2451,6 @@ namespace renvofen.micaps3
             int i = 1;
             int iCount = GlobalRes.MutualLayerId.Count;
             int newId = iCount + i;
-            newId.ToString();
             for (int j = 0; j < iCount; j++)
             {
                 if ((int)GlobalRes.MutualLayerId[j] == newId)
@@ -2533,7 +2532,7 @@ namespace renvofen.micaps3
                 // totalStations and pNode come from different reads.
                 if (pNode == null || pNode.Length < totalStations)//只用到了文件头和pNode
                     return;
-				Pen wenduyanse = new Pen(property.fuhaoyanse12);
+				Pen symbolPen = new Pen(property.fuhaoyanse12);
 				Color zhandianColorF=property.zhandianyanse;
 
 				#endregion
@@ -2631,7 +2630,7 @@ namespace renvofen.micaps3
                         {
                             if (pNode[n].SelectFlag == 0)
                             {
-                                // reliability starts at 2.0 and is lowered only by checkReliabity.
+                                // reliability starts at 2.0 and is lowered only by checkReliability.
                                 // Any value above 1 means no score was computed, so the normal
                                 // station colour is used.
                                 if (pNode[n].reliability > 1)
@@ -2673,9 +2672,8 @@ namespace renvofen.micaps3
                             // Rounds to a whole degree: half-up for non-negative values, and only
                             // past -x.6 for negative ones. For example, 12.5 becomes 13, -2.5
                             // becomes -2, and -2.6 becomes -3.
-                            float ttttt = pNode[n].TT12 >= 0 ? pNode[n].TT12 + 0.5f : pNode[n].TT12 - 0.4f;
-                            int ttttt1 = (int)ttttt;
-                            String T12 = ttttt1.ToString("d").Trim();
+                            float tt12 = pNode[n].TT12 >= 0 ? pNode[n].TT12 + 0.5f : pNode[n].TT12 - 0.4f;
+                            String T12 = ((int)tt12).ToString("d").Trim();
                             float plotTX = plotx - (int)(flagX + 1.1f * pDC.MeasureString(T12, property.zitidaxiao).Width) / (1.5f * map.ScalefX);
                             float plotTY = ploty + pDC.MeasureString(T12, property.zitidaxiao).Height / (1.2f * map.ScalefX);
                             pDC.ShowNumber(T12, plotTX, plotTY,fontsize, fontsize, property.wenduyanse12, property.wenduyanse12, 1);
@@ -2685,9 +2683,8 @@ namespace renvofen.micaps3
                         #region 24小时的温度数
                         if (pNode[n].TT24 != NO_DATA && pNode[n].TT24 != NO_DATA2 && property.xianshiwendu24)
                         {
-                            float tttt = pNode[n].TT24 >= 0 ? pNode[n].TT24 + 0.5f : pNode[n].TT24 - 0.4f;
-                            int tttt1 = (int)tttt;
-                            String T24 = tttt1.ToString("d").Trim();
+                            float tt24 = pNode[n].TT24 >= 0 ? pNode[n].TT24 + 0.5f : pNode[n].TT24 - 0.4f;
+                            String T24 = ((int)tt24).ToString("d").Trim();
                             
                             float plotTX = plotx - (int)(flagX + 1.1f * pDC.MeasureString(T24, property.zitidaxiao).Width) / (1.5f * map.ScalefX);
                             float plotTY = ploty - pDC.MeasureString(T24, property.zitidaxiao).Height / (1.2f * map.ScalefX);
@@ -2777,43 +2774,29 @@ namespace renvofen.micaps3
 
                         #region 04:画12小时的天气符号
                         //12小时 天气符号
-						wenduyanse = new Pen(property.fuhaoyanse12);
+						symbolPen = new Pen(property.fuhaoyanse12);
 						if (property.xianshitianqi12 && pNode[n].TQ12!=NO_DATA && pNode[n].TQ12!=NO_DATA2)
 						{
-                            x1 = pNode[n].JD;
-                            y1 = pNode[n].WD;
-                            float plotTQX= -9.999999e+06f;
-
-							plotTQX=pNode[n].xx;
-							float ploTQTY=pNode[n].yy;
-
                             // These offsets must stay equal to the hit-test offsets in
                             // ChangeWeather, or clicks will not find the symbol.
-                            xx = plotTQX + 6 / map.ScalefX;
-                            yy = ploTQTY + 13 / map.ScalefX;
+                            xx = pNode[n].xx + 6 / map.ScalefX;
+                            yy = pNode[n].yy + 13 / map.ScalefX;
 
 							// The bl argument is ignored, because DrawSymbolCF recomputes it from
 							// fuhaodaxiao.
-							DrawSymbolCF(pDC, xx,yy, pNode[n].TQ12, 1, wenduyanse);
+							DrawSymbolCF(pDC, xx,yy, pNode[n].TQ12, 1, symbolPen);
 						}
 						#endregion
 
                         #region 05:画24小时的天气符号
                         //24小时 天气符号
-                        wenduyanse = new Pen(property.fuhaoyanse24);
+                        symbolPen = new Pen(property.fuhaoyanse24);
 						if (property.xianshitianqi24 && pNode[n].TQ24!=NO_DATA && pNode[n].TQ24!=NO_DATA2)
 						{
-                            x1 = pNode[n].JD;
-                            y1 = pNode[n].WD;
-                            float plotTQX = -9.999999e+06f;
+                            xx = pNode[n].xx + 6 / map.ScalefX;
+                            yy = pNode[n].yy - 7 / map.ScalefX;
 
-                            plotTQX = pNode[n].xx;
-                            float ploTQTY = pNode[n].yy;
-
-                            xx = plotTQX + 6 / map.ScalefX;
-                            yy = ploTQTY - 7 / map.ScalefX;
-
-							DrawSymbolCF(pDC, xx, yy, pNode[n].TQ24, 1, wenduyanse);
+							DrawSymbolCF(pDC, xx, yy, pNode[n].TQ24, 1, symbolPen);
 						}
 						#endregion
                     }
@@ -2850,9 +2833,9 @@ namespace renvofen.micaps3
 
             // Symbols drawn by the user, such as region marks and selection splines, are painted
             // on top of the stations.
-            foreach (C_InteractiveSymbol_Base item1 in item)
+            foreach (C_InteractiveSymbol_Base symbol in item)
             {
-                item1.Draw(pDC, true);
+                symbol.Draw(pDC, true);
             }
 
 			// Cleared after the first full draw, so later draws reuse the cached xx/yy unless the
@@ -3111,14 +3094,14 @@ namespace renvofen.micaps3
                     {
                         pNode[i] = new S_CF();
                         pNode[i].ID = (int)(*(anaValue + 6 + i * 12));
-                        pNode[i].JD = (float)(*(anaValue + 6 + i * 12 + 1));
-                        pNode[i].WD = (float)(*(anaValue + 6 + i * 12 + 2));
+                        pNode[i].JD = *(anaValue + 6 + i * 12 + 1);
+                        pNode[i].WD = *(anaValue + 6 + i * 12 + 2);
                         pNode[i].HB = (int)(*(anaValue + 6 + i * 12 + 3));
                         pNode[i].TQ12 = (int)(*(anaValue + 6 + i * 12 + 4));
                         pNode[i].DD12 = (int)(*(anaValue + 6 + i * 12 + 5));
                         pNode[i].FF12 = (int)(*(anaValue + 6 + i * 12 + 6));
-                        pNode[i].TT12 = (float)(*(anaValue + 6 + i * 12 + 7));
-                        pNode[i].TT24 = (float)(*(anaValue + 6 + i * 12 + 8));
+                        pNode[i].TT12 = *(anaValue + 6 + i * 12 + 7);
+                        pNode[i].TT24 = *(anaValue + 6 + i * 12 + 8);
                         pNode[i].TQ24 = (int)(*(anaValue + 6 + i * 12 + 9));
                         pNode[i].DD24 = (int)(*(anaValue + 6 + i * 12 + 10));
                         pNode[i].FF24 = (int)(*(anaValue + 6 + i * 12 + 11));
@@ -3138,7 +3121,7 @@ namespace renvofen.micaps3
             property.baocunwenjian = filename;
             // Reliability is scored only for type-8 files. read16File leaves every station at the
             // default 2.0.
-            checkReliabity();
+            checkReliability();
             return "Success";
             #endregion
         }
@@ -3280,9 +3263,9 @@ namespace renvofen.micaps3
             #region 首先读取数据文件（首先检测当前图层文件是否存在，然后将该图层文件读出来）
             GLGraphics g = this.map.ViewWidget.GetGraphic();
             //当第一次加载该图层时启用预报文档打开对话框
-            if (property.baocunwenjian == null && this.openDlgDislplayNum == 0)
+            if (property.baocunwenjian == null && this.openDlgDisplayNum == 0)
             {
-                this.openDlgDislplayNum++;
+                this.openDlgDisplayNum++;
 
                 fileOpenDialog = new OpenFileDialog();
                 fileOpenDialog.Filter = "All Files(*.*)|*.*";
@@ -3305,11 +3288,11 @@ namespace renvofen.micaps3
                     C_InteractiveSymbol_Base symbol = this.item[i] as C_InteractiveSymbol_Base;
 
                     //将屏幕坐标转换为经纬度坐标
-                    float x19 = 0, y19 = 0;
-                    map.RevScrTY(x, y, ref x19, ref y19);
+                    float lon = 0, lat = 0;
+                    map.RevScrTY(x, y, ref lon, ref lat);
 
                     // Hit-testing is repeated for every item with the same converted point.
-                    if (symbol.Selected(g1, x19, y19, x, y))
+                    if (symbol.Selected(g1, lon, lat, x, y))
                     {
                         removeList.Add(symbol);
                     }
@@ -3368,15 +3351,15 @@ namespace renvofen.micaps3
                             this.interactiveStations = 1;
                             this.interactiveNode = new S_CF[this.interactiveStations];
                             this.interactiveNode[0] = refetchStation;
-                            cityfcstI.singlefcst dlgSurfaceChange = new cityfcstI.singlefcst();
-                            dlgSurfaceChange.Location = new System.Drawing.Point(48, 48);
-                            dlgSurfaceChange.setValue(refetchStation);
-                            dlgSurfaceChange.ShowDialog();
+                            cityfcstI.singlefcst dlgSinglefcst = new cityfcstI.singlefcst();
+                            dlgSinglefcst.Location = new System.Drawing.Point(48, 48);
+                            dlgSinglefcst.setValue(refetchStation);
+                            dlgSinglefcst.ShowDialog();
                             // Changes are written to the data file right away. A cancelled dialog,
                             // or one with no useful change, only shows a message.
-                            if (dlgSurfaceChange.DialogResult == DialogResult.OK && dlgSurfaceChange.usefulChanged)
+                            if (dlgSinglefcst.DialogResult == DialogResult.OK && dlgSinglefcst.usefulChanged)
                             {
-                                disposeChanges(dlgSurfaceChange.getChangedData(), dlgSurfaceChange.getTemperatureWay(),ref interactiveNode,interactiveStations);
+                                disposeChanges(dlgSinglefcst.getChangedData(), dlgSinglefcst.getTemperatureWay(),ref interactiveNode,interactiveStations);
                                 string success = saveChange2file(property.baocunwenjian);
                                 if ("Success" == success)
                                 {
@@ -3502,18 +3485,18 @@ namespace renvofen.micaps3
                                                     , pNode, totalStations
                                                     , out interactiveNode, out interactiveStations);
 
-                                cityfcstI.C_CityfcstL frmC12 = new cityfcstI.C_CityfcstL();
+                                cityfcstI.C_CityfcstL frmArea = new cityfcstI.C_CityfcstL();
                                 if (toolId == "RENVOFEN_MICAPS3_CITYFCSTI_C12")
-                                    frmC12.set12or24(StringParser.Parse("${res:2010413155231938.TEXT}"));
+                                    frmArea.set12or24(StringParser.Parse("${res:2010413155231938.TEXT}"));
                                 else
-                                    frmC12.set12or24(StringParser.Parse("${res:2010413155231954.TEXT}"));
-                                frmC12.ShowDialog();
+                                    frmArea.set12or24(StringParser.Parse("${res:2010413155231954.TEXT}"));
+                                frmArea.ShowDialog();
                                 
                                 // An area with no stations inside is never edited, even if the
                                 // dialog returned OK.
-                                if (canInteractive && frmC12.DialogResult == DialogResult.OK && frmC12.usefulChanged)
+                                if (canInteractive && frmArea.DialogResult == DialogResult.OK && frmArea.usefulChanged)
                                 {                           
-                                    disposeChanges(frmC12.getChangedData(), frmC12.getTemperatureWay(),ref interactiveNode,interactiveStations);
+                                    disposeChanges(frmArea.getChangedData(), frmArea.getTemperatureWay(),ref interactiveNode,interactiveStations);
                                     string success = saveChange2file(property.baocunwenjian);
                                     if ("Success" == success)
                                     {
@@ -3833,8 +3816,8 @@ namespace renvofen.micaps3
 
         public event Confirmation OperationCompleted
         {
-            add { ag += value; }
-            remove { ag -= value; }
+            add { operationCompleted += value; }
+            remove { operationCompleted -= value; }
         }
 		/// <summary>
 		/// Forwards a sub-chart's undo entry as a new operation of this layer and records how the
@@ -3846,9 +3829,9 @@ namespace renvofen.micaps3
 			UndoStruct us = new UndoStruct();
 			us.chartSerialNo = this.chartSerialNo;
 			us.operationNo = operationNo;
-			if (ag != null)//如果观察窗中有人订阅
+			if (operationCompleted != null)//如果观察窗中有人订阅
 			{
-				ag(us);//就把撤销条目发送给观察窗
+				operationCompleted(us);//就把撤销条目发送给观察窗
 			}
 			UndoStruct2 us2 = new UndoStruct2();
             us2.subChartSerialNo = us0.chartSerialNo;
@@ -3863,7 +3846,7 @@ namespace renvofen.micaps3
             if (us0.chartSerialNo != this.chartSerialNo && us0.operationNo != (this.cutList[this.cutList.Count - 1] as UndoStruct).operationNo)
                 return;
 
-            GlobalUndo.FireOperationCompleted(this.chartSerialNo, this.items, this.cutList, this.ag, null, null, GlobalUndo.OperationType.CancelCut);
+            GlobalUndo.FireOperationCompleted(this.chartSerialNo, this.items, this.cutList, this.operationCompleted, null, null, GlobalUndo.OperationType.CancelCut);
         }
 
         public void SetDescription(string str)
@@ -3873,10 +3856,9 @@ namespace renvofen.micaps3
         public override DateTime getDateTimeFromFilename(string filename, out DateTime basetime
                                                        , out int fcstminutes)
         {
-            DateTime dt = new DateTime(1, 1, 1, 0, 0, 0);
-            string name = filename;
+            DateTime dt = DateTime.MinValue;
             // Uses only the file name, without its directory.
-            name = name.Substring(name.LastIndexOf(Path.DirectorySeparatorChar) + 1, name.Length - name.LastIndexOf(Path.DirectorySeparatorChar) - 1);
+            string name = filename.Substring(filename.LastIndexOf(Path.DirectorySeparatorChar) + 1, filename.Length - filename.LastIndexOf(Path.DirectorySeparatorChar) - 1);
             basetime = DateTime.MinValue;
             fcstminutes = -1;
             // Expected form: YYMMDDHH.FFF, 12 characters. Character 8 is skipped. For example, FFF
@@ -3915,13 +3897,12 @@ namespace renvofen.micaps3
                 realInterval = 0;
                 return "error";
             }
-            string path = fullPathFile;
-            path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
+            string path = fullPathFile.Substring(0, fullPathFile.LastIndexOf(Path.DirectorySeparatorChar));
             string[] filenames = Directory.GetFiles(path, "*.*");
             // Ordinal sort. For YYMMDDHH names this is also time order.
             System.Array.Sort<string>(filenames);//文件名按时间大小排序
 
-            DateTime dt = new DateTime(1, 1, 1, 0, 0, 0);
+            DateTime dt = DateTime.MinValue;
             DateTime thisDT;
             TimeSpan ts;
             TimeSpan interval = TimeSpan.MaxValue;//2 DateTime的相差时间间隔   
@@ -3983,7 +3964,7 @@ namespace renvofen.micaps3
             public int TQ24;                //24小时天气现象
             public int SelectFlag;          //是否被选中
             /// <summary>
-            /// 2.0 means not scored. Scores computed by checkReliabity are between 0 and 1.
+            /// 2.0 means not scored. Scores computed by checkReliability are between 0 and 1.
             /// </summary>
             public float reliability = 2.0f;//可信度
         }
@@ -4176,12 +4157,11 @@ namespace renvofen.micaps3
         private string saveChange2file(string filename)
         {
             StreamWriter fileWriter = null;
-            //备份原始文件 X1
+            //备份原始文件
             string bakFilename = this.openFilename + ".bak";
 
-            string fullname = filename;
-            //提取完整路径信息 X2
-            string[] fullnames = fullname.Split(Path.DirectorySeparatorChar);
+            //提取完整路径信息
+            string[] fullnames = filename.Split(Path.DirectorySeparatorChar);
             string fullpath = "";
             for (int i = 0; i < fullnames.Length - 1; i++)
             {
@@ -4277,9 +4257,8 @@ namespace renvofen.micaps3
         private string saveChange2file2(string filename)
         {
             StreamWriter fileWriter = null;
-            string fullname = filename;
-            //提取完整路径信息 X2
-            string[] fullnames = fullname.Split(Path.DirectorySeparatorChar);
+            //提取完整路径信息
+            string[] fullnames = filename.Split(Path.DirectorySeparatorChar);
             string fullpath = "";
             for (int i = 0; i < fullnames.Length - 1; i++)
             {
@@ -4377,13 +4356,12 @@ namespace renvofen.micaps3
         /// counts as consistent if the height-corrected 12h temperature differs by at most 2 per
         /// degree of distance. The correction is 1 per 100 m of height difference.
         /// </summary>
-        public void checkReliabity()
+        public void checkReliability()
         {
             for (int i = 0; i < totalStations; i++)
             {
                 float dis = 0f;
                 int coNum = 0;
-                float difSum = 0;
                 int reliableNo = 0, unrelNo = 0;
                 for (int j = 0; j < totalStations; j++)
                 {
@@ -4392,7 +4370,6 @@ namespace renvofen.micaps3
                     if (dis < 2f)
                     {
                         coNum++;
-                        difSum += Math.Abs(pNode[i].TT12 - pNode[j].TT12);
                         // For example, a neighbour 300 m higher gives tho = 3.
                         float tho = (float)((pNode[j].HB - pNode[i].HB) / 100d);
 						if (Math.Abs(pNode[i].TT12 - (pNode[j].TT12-tho)) / dis > 2f)
@@ -4408,8 +4385,7 @@ namespace renvofen.micaps3
                 // With 4 or fewer stations in range, no score is given and reliability stays 2.0.
                 if (coNum > 4)
                 {
-                    difSum = difSum / coNum;
-					pNode[i].reliability = ((float)reliableNo) / (float)(unrelNo + reliableNo);
+					pNode[i].reliability = (float)reliableNo / (unrelNo + reliableNo);
                 }
             }
         }
