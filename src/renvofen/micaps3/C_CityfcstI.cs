@@ -3259,7 +3259,7 @@ namespace renvofen.micaps3
         /// <param name="toolId">激活（点击）的按钮名（与ToolStripMenuItem.Name相同(主菜单和右键菜单有效)）</param>
         public void ProcessMouseEvent(int mouseId, int statusId, int KEYStatus, int x, int y, String toolId)
         {
-            float xScrPos = 0, yScrPos = 0, x10 = 0, y10 = 0, xx2 = 0, yy2 = 0;
+            float clickLon = 0, clickLat = 0, vertexLon = 0, vertexLat = 0, vertexX = 0, vertexY = 0;
             #region 首先读取数据文件（首先检测当前图层文件是否存在，然后将该图层文件读出来）
             GLGraphics g = this.map.ViewWidget.GetGraphic();
             //当第一次加载该图层时启用预报文档打开对话框
@@ -3342,9 +3342,9 @@ namespace renvofen.micaps3
 					{
                         if (statusId == 0)
                         {
-                            map.RevScrTY(x, y, ref xScrPos, ref yScrPos);
+                            map.RevScrTY(x, y, ref clickLon, ref clickLat);
                             GLGraphics canvas = this.map.ViewWidget.GetGraphic();
-                            S_CF refetchStation = selectSingle(canvas, xScrPos, yScrPos);
+                            S_CF refetchStation = selectSingle(canvas, clickLon, clickLat);
                             // ID -1 is the "nothing within reach" result from selectSingle.
                             if (refetchStation.ID == -1)
                                 break;
@@ -3411,17 +3411,17 @@ namespace renvofen.micaps3
                             {
                                 g.viewWidget.RefreshPainter();
                             }
-							map.RevScrTY(x,y, ref x10, ref y10);
+							map.RevScrTY(x,y, ref vertexLon, ref vertexLat);
 							  
 							   // Each left click stores one polygon vertex both as lon/lat and in
 							   // projected coordinates.
-							   C_CityfcstI.MousePool.lon[C_CityfcstI.MousePool.count] = x10;
-							   C_CityfcstI.MousePool.lat[C_CityfcstI.MousePool.count] = y10;
+							   C_CityfcstI.MousePool.lon[C_CityfcstI.MousePool.count] = vertexLon;
+							   C_CityfcstI.MousePool.lat[C_CityfcstI.MousePool.count] = vertexLat;
 
-                                map.MemTY(C_CityfcstI.MousePool.lon[C_CityfcstI.MousePool.count], C_CityfcstI.MousePool.lat[C_CityfcstI.MousePool.count], ref xx2, ref yy2);
+                                map.MemTY(C_CityfcstI.MousePool.lon[C_CityfcstI.MousePool.count], C_CityfcstI.MousePool.lat[C_CityfcstI.MousePool.count], ref vertexX, ref vertexY);
 							   
-								C_CityfcstI.MousePool.xx[C_CityfcstI.MousePool.count] = xx2;
-								C_CityfcstI.MousePool.yy[C_CityfcstI.MousePool.count] = yy2;
+								C_CityfcstI.MousePool.xx[C_CityfcstI.MousePool.count] = vertexX;
+								C_CityfcstI.MousePool.yy[C_CityfcstI.MousePool.count] = vertexY;
 								
 								C_CityfcstI.MousePool.count++;
 								map.ViewWidget.RefreshPainter();
@@ -3461,12 +3461,12 @@ namespace renvofen.micaps3
 								C_CityfcstI.MousePool.count=0;
 								for (int i=0;i<giHowManyPointsOfSpline;i++)
 								{
-									map.RevMemTY(dstSplinePS[i].X,dstSplinePS[i].Y, ref x10, ref y10);
+									map.RevMemTY(dstSplinePS[i].X,dstSplinePS[i].Y, ref vertexLon, ref vertexLat);
                                     // Keeps longitudes in 0..360 to match the station coordinates.
-                                    if (x10 < 0)
-                                        x10 += 360;
-									allPoints[i].X=x10;
-									allPoints[i].Y=y10;
+                                    if (vertexLon < 0)
+                                        vertexLon += 360;
+									allPoints[i].X=vertexLon;
+									allPoints[i].Y=vertexLat;
 								}
 
                                 C_CityLineSymbol symbol = new C_CityLineSymbol();
@@ -3685,17 +3685,17 @@ namespace renvofen.micaps3
         /// </summary>
         public void ChangeWeather(int mouseX, int mouseY, int weather)
         {
-            float xScrPos = 0, yScrPos = 0;
-            map.RevScrTY(mouseX, mouseY, ref xScrPos , ref yScrPos );
-            float xScrPos1 = 0,yScrPos1 = 0;
-            map.MemTY(xScrPos, yScrPos, ref xScrPos1, ref yScrPos1);
+            float lon = 0, lat = 0;
+            map.RevScrTY(mouseX, mouseY, ref lon , ref lat );
+            float memX = 0,memY = 0;
+            map.MemTY(lon, lat, ref memX, ref memY);
             for (int n = 0; n < pNode.Length; n++)
             {
                 // Same anchor as the 12h symbol in Draw (+6, +13), shifted by half the symbol
                 // size.
                 float PlotTQX = pNode[n].xx + (6 - property.fuhaodaxiao / 2) / map.ScalefX;
                 float PlotTQY = pNode[n].yy + (13 + property.fuhaodaxiao / 2) / map.ScalefX;
-                if ((MyFunctions.distance(xScrPos1, yScrPos1, PlotTQX, PlotTQY) < 12 / (map.ScalefX)))
+                if ((MyFunctions.distance(memX, memY, PlotTQX, PlotTQY) < 12 / (map.ScalefX)))
                 {
                     pNode[n].TQ12 = weather;
                      this.map.ViewWidget.Refresh();
@@ -3703,7 +3703,7 @@ namespace renvofen.micaps3
                 }
                 PlotTQX = pNode[n].xx + (6 - property.fuhaodaxiao / 2) / map.ScalefX;
                 PlotTQY = pNode[n].yy - (7 + property.fuhaodaxiao / 2) / map.ScalefX;
-                if ((MyFunctions.distance(xScrPos1, yScrPos1, PlotTQX, PlotTQY) < 12 / (map.ScalefX)))
+                if ((MyFunctions.distance(memX, memY, PlotTQX, PlotTQY) < 12 / (map.ScalefX)))
                 {
                     pNode[n].TQ24 = weather;
                     this.map.ViewWidget.Refresh();
@@ -3716,16 +3716,16 @@ namespace renvofen.micaps3
 
         public void ChangeWind(int mouseX, int mouseY, int wind)
         {
-            float xScrPos = 0, yScrPos = 0;
-            map.RevScrTY(mouseX, mouseY, ref xScrPos , ref yScrPos );
-            float xScrPos1 = 0,yScrPos1 = 0;
-            map.MemTY(xScrPos, yScrPos, ref xScrPos1, ref yScrPos1);
+            float lon = 0, lat = 0;
+            map.RevScrTY(mouseX, mouseY, ref lon , ref lat );
+            float memX = 0,memY = 0;
+            map.MemTY(lon, lat, ref memX, ref memY);
             for (int n = 0; n < pNode.Length; n++)
             {
               // Same anchor as the 12h barb in Draw (-4, +8).
               float PlotTQX = pNode[n].xx - 4 / map.ScalefX;
               float PlotTQY = pNode[n].yy + 8 / map.ScalefX;
-              if (MyFunctions.distance(xScrPos1, yScrPos1, PlotTQX, PlotTQY) < 12 / (map.ScalefX))
+              if (MyFunctions.distance(memX, memY, PlotTQX, PlotTQY) < 12 / (map.ScalefX))
               {
                      pNode[n].FF12= wind;
                      this.map.ViewWidget.Refresh();
@@ -3734,7 +3734,7 @@ namespace renvofen.micaps3
               // Same anchor as the 24h barb in Draw (-1 + 16, -12).
               PlotTQX = pNode[n].xx + 15 / map.ScalefX;
               PlotTQY = pNode[n].yy - 12 / map.ScalefX;
-              if (MyFunctions.distance(xScrPos1, yScrPos1, PlotTQX, PlotTQY) < 12 / (map.ScalefX))
+              if (MyFunctions.distance(memX, memY, PlotTQX, PlotTQY) < 12 / (map.ScalefX))
                 {
                   pNode[n].FF24 = wind;
                   this.map.ViewWidget.Refresh();
@@ -3746,17 +3746,17 @@ namespace renvofen.micaps3
 	
         public void ChangeNUMBER(int mouseX, int mouseY,GLGraphics pDC)
         {
-            float xScrPos = 0, yScrPos = 0;
-            map.RevScrTY(mouseX, mouseY, ref xScrPos, ref yScrPos);
-            float xScrPos1 = 0,yScrPos1 = 0;
-            map.MemTY(xScrPos, yScrPos, ref xScrPos1, ref yScrPos1);
+            float lon = 0, lat = 0;
+            map.RevScrTY(mouseX, mouseY, ref lon, ref lat);
+            float memX = 0,memY = 0;
+            map.MemTY(lon, lat, ref memX, ref memY);
             for (int n = 0; n < pNode.Length; n++)
             {
                 // Hit area is the centre of the 12h temperature text. The text is measured from
                 // the unrounded value, so it can differ in width from the number that is drawn.
                 float plotTX = pNode[n].xx - (int)(1f + 1.3f * (pDC.MeasureString(pNode[n].TT12.ToString(), property.zitidaxiao)).Width) / (1.5f * map.ScalefX)/2;
                 float plotTY = pNode[n].yy + pDC.MeasureString(pNode[n].TT12.ToString(), property.zitidaxiao).Height / (1.2f * map.ScalefX) / 2;
-                if (MyFunctions.distance(xScrPos1, yScrPos1, plotTX, plotTY) < 10 / map.ScalefX)
+                if (MyFunctions.distance(memX, memY, plotTX, plotTY) < 10 / map.ScalefX)
                 {
                     if (pNode[n].TT12 != NO_DATA2)
                     {
@@ -3773,7 +3773,7 @@ namespace renvofen.micaps3
                 {
                     plotTX = pNode[n].xx - (int)(1f + 1.3f * (pDC.MeasureString(pNode[n].TT24.ToString(), property.zitidaxiao)).Width) / (1.5f * map.ScalefX)/2;
                     plotTY = pNode[n].yy - pDC.MeasureString(pNode[n].TT24.ToString(), property.zitidaxiao).Height / (1.2f * map.ScalefX) / 2;
-                    if (MyFunctions.distance(xScrPos1, yScrPos1, plotTX, plotTY) < 10 / map.ScalefX && pNode[n].TT24 != NO_DATA2)
+                    if (MyFunctions.distance(memX, memY, plotTX, plotTY) < 10 / map.ScalefX && pNode[n].TT24 != NO_DATA2)
                     {
                         float tt24 = pNode[n].TT24 >= 0 ? pNode[n].TT24 + 0.5f : pNode[n].TT24 - 0.4f;
 						frmchange=new FormChange(pNode[n],(int)tt24, false);
