@@ -22,8 +22,7 @@ namespace renvofen.micaps3
             bool drawWind = false;
             // data is reinterpreted as a point array. Wind symbols read pt[1].X as the direction,
             // so they need at least two points. The other symbols only use the caller's x and y.
-            PointF[] pt = (PointF[])(object)data;
-            int val = pt.Length;
+            PointF[] pt = (PointF[])data;
             switch (sid)
             {
                 // For the weather cases, i is the code passed to DrawWeather(int). That method
@@ -155,9 +154,9 @@ namespace renvofen.micaps3
                     PointF pt2 = new PointF(x + ix, y + iy);
                     PointF pt3 = new PointF(x + ix, y - iy);
                     PointF pt4 = new PointF(x - ix, y - iy);
-                    pDC.DrawLine(pen.Color, pt1, pt2, pen.Width, (LineType)LineType.LINE_CONTINUOUS);
-                    pDC.DrawLine(pen.Color, pt1, pt4, pen.Width, (LineType)LineType.LINE_CONTINUOUS);
-                    pDC.DrawLine(pen.Color, pt3, pt2, pen.Width, (LineType)LineType.LINE_CONTINUOUS);
+                    pDC.DrawLine(pen.Color, pt1, pt2, pen.Width, LineType.LINE_CONTINUOUS);
+                    pDC.DrawLine(pen.Color, pt1, pt4, pen.Width, LineType.LINE_CONTINUOUS);
+                    pDC.DrawLine(pen.Color, pt3, pt2, pen.Width, LineType.LINE_CONTINUOUS);
                     rect = new Rectangle((int)x - 16, (int)y - 16, 32, 32);
                     break;
                 // Two barbs of speed 20 point in opposite directions (0 and 180). The second is
@@ -171,8 +170,8 @@ namespace renvofen.micaps3
                     // Only the ellipse size is divided by the map scale factors. Its offset and
                     // the two tail lines are fixed pixel values.
                     pDC.DrawEllipse(pen.Color, x - 6.0f, y - 6.0f, 12.0f / map.ScalefX, 12.0f / map.ScalefY);
-                    pDC.DrawLine(pen.Color, new PointF(x - 4.0f, y - 4.475f), new PointF(x + 6.0f, y - 14.2f), pen.Width, (LineType)LineType.LINE_CONTINUOUS);
-                    pDC.DrawLine(pen.Color, new PointF(x + 4.0f, y + 4.475f), new PointF(x - 6.0f, y + 14.2f), pen.Width, (LineType)LineType.LINE_CONTINUOUS);
+                    pDC.DrawLine(pen.Color, new PointF(x - 4.0f, y - 4.475f), new PointF(x + 6.0f, y - 14.2f), pen.Width, LineType.LINE_CONTINUOUS);
+                    pDC.DrawLine(pen.Color, new PointF(x + 4.0f, y + 4.475f), new PointF(x - 6.0f, y + 14.2f), pen.Width, LineType.LINE_CONTINUOUS);
                     rect = new Rectangle((int)x, (int)y, 32, 32);
                     break;
                 // This is an open four-point polyline: up, across, then down part way.
@@ -182,9 +181,7 @@ namespace renvofen.micaps3
                     pt5[1] = new PointF(x - 3.0f, y - 5.0f);
                     pt5[2] = new PointF(x + 3.0f, y - 5.0f);
                     pt5[3] = new PointF(x + 3.0f, y + 2.0f);
-                    PointF[] ptf2;
-                    ptf2 = pt5;
-                    pDC.DrawLines(pen.Color, ptf2);
+                    pDC.DrawLines(pen.Color, pt5);
                     rect = new Rectangle((int)x - 16, (int)y - 16, 32, 32);
                     break;
                 // For the wind-force cases, i is an index into WindData, not a weather code.
@@ -315,7 +312,6 @@ namespace renvofen.micaps3
         /// </summary>
         public void DrawSymbolDM22(GLGraphics g, float bx, float by, int[,] pS, float bl, Pen pen)
         {
-            Brushs b = new SolidBrushs(pen.Color);
             float x, y, xn, yn;
             // The pen position starts at (bx, by). Every move and line is relative to the previous
             // position, so rows cannot be reordered without shifting everything drawn after them.
@@ -343,7 +339,7 @@ namespace renvofen.micaps3
                     case 888: //point on line
                         xn = x + px;
                         yn = y - py;
-                        g.DrawLine(pen.Color, new PointF(x, y), new PointF(xn, yn), pen.Width, (LineType)LineType.LINE_CONTINUOUS);
+                        g.DrawLine(pen.Color, new PointF(x, y), new PointF(xn, yn), pen.Width, LineType.LINE_CONTINUOUS);
                         x = xn; y = yn;
                         break;
                     // Op 999 moves by (a, -b) without drawing. Tables end with such a move so the
@@ -386,7 +382,7 @@ namespace renvofen.micaps3
                     case 888: //point on line
                         xn = x + px;
                         yn = y - py;
-                        g.DrawLine(pen.Color, new PointF(x, y), new PointF(xn, yn), pen.Width, (LineType)LineType.LINE_CONTINUOUS);
+                        g.DrawLine(pen.Color, new PointF(x, y), new PointF(xn, yn), pen.Width, LineType.LINE_CONTINUOUS);
                         x = xn; y = yn;
                         break;
                     case 999:	//point not on line
@@ -425,9 +421,9 @@ namespace renvofen.micaps3
             // becomes 1, which still draws the bare shaft.
             fSpeed++;
             int py = (int)(fSpeed / 50.0);//50:三角形
-            int px = (int)((float)fSpeed - py * 50) / 20;   //20:旗杆
-            int qz = (int)((float)fSpeed - py * 50 - px * 20) / 4;//4:两个短横及其间距之和
-            int ph = (int)((float)fSpeed - py * 50 - px * 20 - 4 * qz) / 2;
+            int px = (int)(fSpeed - py * 50) / 20;   //20:旗杆
+            int qz = (int)(fSpeed - py * 50 - px * 20) / 4;//4:两个短横及其间距之和
+            int ph = (int)(fSpeed - py * 50 - px * 20 - 4 * qz) / 2;
 
             int bx, by;
             // The angle is negated because screen Y grows downward. Without this, a positive
@@ -447,7 +443,7 @@ namespace renvofen.micaps3
             if (fSpeed > 0)
             {
                 RotateCoord(pt, out ptr, baseXY, _ang, factor);
-                canvas.DrawLine(pen.Color, new PointF(bx, by), new PointF((int)ptr.X, (int)ptr.Y), pen.Width, (LineType)LineType.LINE_CONTINUOUS);
+                canvas.DrawLine(pen.Color, new PointF(bx, by), new PointF((int)ptr.X, (int)ptr.Y), pen.Width, LineType.LINE_CONTINUOUS);
             }
             //draw p
             if (py > 0)
@@ -492,7 +488,7 @@ namespace renvofen.micaps3
                     // Swapping these two calls would rotate an already rotated point.
                     RotateCoord(ptv[1], out ptm, baseXY, _ang, factor);
                     RotateCoord(pt, out ptv[1], baseXY, _ang, factor);
-                    canvas.DrawLine(pen.Color, new PointF(ptv[1].X, ptv[1].Y), new PointF(ptm.X, ptm.Y), pen.Width, (LineType)LineType.LINE_CONTINUOUS);
+                    canvas.DrawLine(pen.Color, new PointF(ptv[1].X, ptv[1].Y), new PointF(ptm.X, ptm.Y), pen.Width, LineType.LINE_CONTINUOUS);
                     pt.X = pt.X - 2;
                 }
             }
@@ -512,7 +508,7 @@ namespace renvofen.micaps3
                 ptv[1].X = pt.X + 2;
                 RotateCoord(ptv[1], out ptm, baseXY, _ang, factor);
                 RotateCoord(pt, out ptv[1], baseXY, _ang, factor);
-                canvas.DrawLine(pen.Color, new PointF(ptv[1].X, ptv[1].Y), new PointF(ptm.X, ptm.Y), pen.Width, (LineType)LineType.LINE_CONTINUOUS);
+                canvas.DrawLine(pen.Color, new PointF(ptv[1].X, ptv[1].Y), new PointF(ptm.X, ptm.Y), pen.Width, LineType.LINE_CONTINUOUS);
             }
         }
 
@@ -523,7 +519,6 @@ namespace renvofen.micaps3
         void DrawWindspeed(GLGraphics canvas, PointF[] pt, int style_w, Color color, int lWidth)
         {
             PointF[] ptf2 = new PointF[4];
-            Pen pen = new Pen(color, lWidth);
 
             for (int i = 0;i < 3;i++)
             {
@@ -532,13 +527,12 @@ namespace renvofen.micaps3
             ptf2[3] = ptf2[0];
             if (style_w == 0)
             {
-                canvas.DrawPolygon(pen.Color, ptf2);
+                canvas.DrawPolygon(color, ptf2);
             }
             else
             {
                 canvas.FillPolygon(new SolidBrushs(color), ptf2);
             }
-            pen.Dispose();
         }
 
         /// <summary>
@@ -597,7 +591,7 @@ namespace renvofen.micaps3
             }
             //获得天气符号进行绘制
             float x=0, y=0;
-            PointF[] pt = (PointF[])(object)data;
+            PointF[] pt = (PointF[])data;
             // pt[0] holds the symbol's anchor in map coordinates. MemTY converts it to the screen
             // position where every DrawWeather case draws.
             map.MemTY(pt[0].X, pt[0].Y, ref x, ref y);
