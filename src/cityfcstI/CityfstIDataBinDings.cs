@@ -14,8 +14,8 @@ namespace cityfcstI
 		/// </summary>
 		public bool CanCreateForFile(string filename)
 		{
-			int te = GetDataType(filename);
-			if (te == 8)
+			int dataType = GetDataType(filename);
+			if (dataType == 8)
 			{
 				return true;
 			}
@@ -23,26 +23,26 @@ namespace cityfcstI
 		}
 		public ILayer CreateLayerForFile(OpenedFile file)
 		{
-			C_CityfcstI _CityfcstI = new C_CityfcstI();
+			C_CityfcstI layer = new C_CityfcstI();
 
-			_CityfcstI.CreatedDateTime = DateTime.Now;
+			layer.CreatedDateTime = DateTime.Now;
 			// The layer is wrapped for interaction and animation; the map is attached before Load
 			// so loading can use it.
-			MicapsInteractiveLayerWrapper mily = new MicapsInteractiveLayerWrapper(_CityfcstI) { CanAniate = true };
-			mily.ToolBoxID = "CityFcstI";
+			MicapsInteractiveLayerWrapper layerWrapper = new MicapsInteractiveLayerWrapper(layer) { CanAniate = true };
+			layerWrapper.ToolBoxID = "CityFcstI";
 			var currentView = Micaps.Base.Gui.WorkspaceSingleton.Workspace.ActiveViewContent as IRenderView;
 			var mapView = currentView as Micaps.AddIn.MainView.IMicapsMainView;
 
 			if (mapView != null)
 			{
-				_CityfcstI.Map = mapView.Map;
+				layer.Map = mapView.Map;
 
 			}
-			mily.Load(file, file.OpenRead());
+			layerWrapper.Load(file, file.OpenRead());
 			// The stream opened for Load is released here, not by this method.
 			file.CloseIfAllViewsClosed();
-			mily.LayerName = _CityfcstI.Description();
-			return mily;
+			layerWrapper.LayerName = layer.Description();
+			return layerWrapper;
 		}
 
 		private int GetDataType(string fileName)

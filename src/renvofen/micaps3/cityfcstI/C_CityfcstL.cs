@@ -17,7 +17,7 @@ namespace renvofen.micaps3.cityfcstI
     {
         private C_CityfcstI.S_CF temp;
         private string temperatureWay; 
-        private bool temperatrueChanged;
+        private bool temperatureChanged;
         public bool usefulChanged;//数据修改是否有效的一个标志，为真则有效（也就是数据发生修改）；为假则无效，也就是没有修改数据
         private Button buttonOK;
         private Label label1;
@@ -61,7 +61,7 @@ namespace renvofen.micaps3.cityfcstI
             temp = new C_CityfcstI.S_CF();
             setUnchanged(temp);
             temperatureWay = StringParser.Parse("温度不变");//缺省状态为保持原有状态
-            temperatrueChanged = false;
+            temperatureChanged = false;
             usefulChanged = false;
         }
 
@@ -139,7 +139,7 @@ namespace renvofen.micaps3.cityfcstI
             // SelectedIndex 0 counts as "no change", so only a pick past the first entry, or a
             // temperature edit, marks the data as modified. Cancel leaves usefulChanged false.
             if (winddirection.SelectedIndex > 0 || windspeed.SelectedIndex > 0 ||
-                weather.SelectedIndex > 0 || temperatrueChanged)
+                weather.SelectedIndex > 0 || temperatureChanged)
             {
                 usefulChanged = true;
             }
@@ -197,7 +197,7 @@ namespace renvofen.micaps3.cityfcstI
         void adjustTemperature_ValueChanged(object sender, EventArgs e)
         {
             // Any value change sets the flag, even stepping back to the starting value.
-            temperatrueChanged = true;
+            temperatureChanged = true;
             if (fcst12or24.Text == StringParser.Parse("12小时城市预报"))
             {
                 temp.TT12 = (float)adjustTemperature.Value;
@@ -218,7 +218,7 @@ namespace renvofen.micaps3.cityfcstI
                 float tempFloat = Convert.ToSingle(defineTemperature.Text);
                 
                 // Matches the NumericUpDown range of ±9999. An out-of-range value is not stored,
-                // and temperatrueChanged stays as it was.
+                // and temperatureChanged stays as it was.
                 if (tempFloat > 9999 || tempFloat < -9999)
                 {
                     if (GlobalRes.noMessageBox == false)
@@ -229,7 +229,7 @@ namespace renvofen.micaps3.cityfcstI
                 }
                 else
                 {
-                    temperatrueChanged = true;
+                    temperatureChanged = true;
                     if (fcst12or24.Text == StringParser.Parse("12小时城市预报"))
                     {
                         temp.TT12 = tempFloat;

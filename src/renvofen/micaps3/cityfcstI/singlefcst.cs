@@ -18,7 +18,7 @@ namespace renvofen.micaps3.cityfcstI
     {
         private C_CityfcstI.S_CF temp;
         private string temperatureWay;
-        private bool temperatrueChanged;
+        private bool temperatureChanged;
         public bool usefulChanged;//数据修改是否有效的一个标志，为真则有效（也就是数据发生修改）；为假则无效，也就是没有修改数据
 
         // The indexes and texts shown by setValue. OK compares the controls against them, so only
@@ -73,7 +73,7 @@ namespace renvofen.micaps3.cityfcstI
             temp = new C_CityfcstI.S_CF();
             C_CityfcstL.setUnchanged(temp);
             temperatureWay = StringParser.Parse("温度不变");//缺省状态为保持原有状态
-            temperatrueChanged = false;
+            temperatureChanged = false;
             usefulChanged = false;
 
             // The combo boxes stay empty when the ini file cannot be read; setValue and OK cope
@@ -126,14 +126,14 @@ namespace renvofen.micaps3.cityfcstI
             rememberShownValues();
             C_CityfcstL.setUnchanged(temp);
             temperatureWay = StringParser.Parse("温度不变");
-            temperatrueChanged = false;
+            temperatureChanged = false;
             usefulChanged = false;
         }
 
         void buttonOK_Click(object sender, EventArgs e)
         {
             C_CityfcstL.setUnchanged(temp);
-            temperatrueChanged = false;
+            temperatureChanged = false;
             usefulChanged = false;
 
             // Only a control that differs from what setValue showed goes into the changed data.
@@ -152,23 +152,23 @@ namespace renvofen.micaps3.cityfcstI
                 temp.FF24 = indexToCode(windspeed24.SelectedIndex);
 
             float t;
-            if (temperatureChanged(temperature12.Text, shownTemperature12, out t))
+            if (isTemperatureChanged(temperature12.Text, shownTemperature12, out t))
             {
                 temp.TT12 = t;
-                temperatrueChanged = true;
+                temperatureChanged = true;
             }
-            if (temperatureChanged(temperature24.Text, shownTemperature24, out t))
+            if (isTemperatureChanged(temperature24.Text, shownTemperature24, out t))
             {
                 temp.TT24 = t;
-                temperatrueChanged = true;
+                temperatureChanged = true;
             }
 
             if (temp.TQ12 != -1 || temp.DD12 != -1 || temp.FF12 != -1 ||
-                temp.TQ24 != -1 || temp.DD24 != -1 || temp.FF24 != -1 || temperatrueChanged)
+                temp.TQ24 != -1 || temp.DD24 != -1 || temp.FF24 != -1 || temperatureChanged)
             {
                 usefulChanged = true;
             }
-            temperatureWay = temperatrueChanged ? StringParser.Parse("指定温度") : StringParser.Parse("温度不变");
+            temperatureWay = temperatureChanged ? StringParser.Parse("指定温度") : StringParser.Parse("温度不变");
             this.Close();
         }
 
@@ -275,7 +275,7 @@ namespace renvofen.micaps3.cityfcstI
         /// is a number within ±9999 (9999 itself marks missing data), and is not the number that
         /// was shown. Text that is not a number is ignored.
         /// </summary>
-        private static bool temperatureChanged(string text, string shownText, out float value)
+        private static bool isTemperatureChanged(string text, string shownText, out float value)
         {
             value = NO_DATA2;
             string now = text.Trim();
