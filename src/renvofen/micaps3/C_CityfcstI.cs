@@ -2812,7 +2812,6 @@ namespace renvofen.micaps3
                 if (MousePool.toolId == "RENVOFEN_MICAPS3_CITYFCSTI_C12" || MousePool.toolId == "RENVOFEN_MICAPS3_CITYFCSTI_C24")
                 {
                     float xtmp = 0, ytmp = 0;
-                    Pen redPen = new Pen(new SolidBrush(Color.Red));
                     map.MemTY(MousePool.lon[0], MousePool.lat[0], ref xtmp, ref ytmp);
                     pDC.DrawLine(Color.Red, xtmp - 3 / map.ScalefX, ytmp, xtmp + 3 / map.ScalefX, ytmp, 1);
                     pDC.DrawLine(Color.Red, xtmp, ytmp - 3 / map.ScalefX, xtmp, ytmp + 3 / map.ScalefX, 1);
@@ -2825,8 +2824,6 @@ namespace renvofen.micaps3
                         pDC.DrawLine(Color.Red, x22 - 3 / map.ScalefX, y22, x22 + 3 / map.ScalefX, y22, 1);
                         pDC.DrawLine(Color.Red, x22, y22 - 3 / map.ScalefX, x22, y22 + 3 / map.ScalefX, 1);
                     }
-
-                    redPen.Dispose();
                 }
             }
             #endregion
