@@ -579,7 +579,6 @@ namespace renvofen.micaps3
 
         public override void Draw(GLGraphics g,bool onMem)
         {
-            Matrix m=new Matrix();
             // When drawing straight to the view, the map's pan offset is cancelled for the
             // duration of the draw. It is put back at the end, so the order of these two blocks
             // matters. If the restore were skipped, every later drawing on this GLGraphics would
